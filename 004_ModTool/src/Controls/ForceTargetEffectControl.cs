@@ -1,0 +1,11 @@
+namespace ModTool.Controls
+{
+    public partial class ForceTargetEffectControl : TargetEffectControl
+    {
+        public ForceTargetEffectControl()
+        {
+            // Adds a Force check box below the inherited sections.
+            InitializeComponent();
+        }
+    }
+}

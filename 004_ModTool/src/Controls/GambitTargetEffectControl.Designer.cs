@@ -1,0 +1,50 @@
+namespace ModTool.Controls
+{
+    partial class GambitTargetEffectControl
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // _forceCheckBox
+            // 
+            this._bindingManager.SetProperty(this._forceCheckBox, "UseSkillLevel");
+            this._forceCheckBox.Size = new System.Drawing.Size(186, 20);
+            this._forceCheckBox.Text = "Use Skill Level";
+            // 
+            // GambitTargetEffectControl
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "GambitTargetEffectControl";
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

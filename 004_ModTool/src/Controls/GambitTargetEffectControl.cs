@@ -1,0 +1,11 @@
+namespace ModTool.Controls
+{
+    public partial class GambitTargetEffectControl : ForceTargetEffectControl
+    {
+        public GambitTargetEffectControl()
+        {
+            // Rebinds the inherited check box from Force to UseSkillLevel.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace ModTool.Controls
+{
+	public partial class InstructorSelectControl : SelectControl
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using ContentModel;
+using ContentModel.Effects;
+
+namespace ModTool.Controls
+{
+  public partial class RollEffectRollControl : EditControl
+  {
+    public RollEffectRollControl()
+    {
+      // All binding comes from the designer; the roll is bound through PropertyName "Roll".
+      InitializeComponent();
+    }
+  }
+}
