@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.Common;
 
+using NHibernate.Engine;
 using NHibernate.SqlTypes;
 using NHibernate.UserTypes;
 
@@ -41,9 +42,7 @@ namespace Common
 
 		bool IUserType.Equals(object x, object y)
 		{
-			// Compares the boxed references, so two equal values in separate boxes count as
-			// different.
-			return x == y;
+			return object.Equals(x, y);
 		}
 
 		bool IUserType.IsMutable
@@ -51,7 +50,7 @@ namespace Common
 			get { return true; }
 		}
 
-		object IUserType.NullSafeGet(IDataReader rs, string[] names, object owner)
+		object IUserType.NullSafeGet(DbDataReader rs, string[] names, ISessionImplementor session, object owner)
 		{
 			object value = rs.GetValue(rs.GetOrdinal(names[0]));
 			if (value == DBNull.Value)
@@ -67,7 +66,7 @@ namespace Common
 			}
 		}
 
-		void IUserType.NullSafeSet(IDbCommand cmd, object value, int index)
+		void IUserType.NullSafeSet(DbCommand cmd, object value, int index, ISessionImplementor session)
 		{
 			if (value == null)
 			{

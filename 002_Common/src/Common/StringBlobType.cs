@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.Common;
 using System.Text;
 
+using NHibernate.Engine;
 using NHibernate.SqlTypes;
 using NHibernate.UserTypes;
 
@@ -45,8 +46,7 @@ namespace Common
 
 		bool IUserType.Equals(object x, object y)
 		{
-			// Compares references, not string contents.
-			return x == y;
+			return object.Equals(x, y);
 		}
 
 		bool IUserType.IsMutable
@@ -54,7 +54,7 @@ namespace Common
 			get { return true; }
 		}
 
-		object IUserType.NullSafeGet(IDataReader rs, string[] names, object owner)
+		object IUserType.NullSafeGet(DbDataReader rs, string[] names, ISessionImplementor session, object owner)
 		{
 			object value = rs.GetValue(rs.GetOrdinal(names[0]));
 			if (value == DBNull.Value)
@@ -69,7 +69,7 @@ namespace Common
 			}
 		}
 
-		void IUserType.NullSafeSet(IDbCommand cmd, object value, int index)
+		void IUserType.NullSafeSet(DbCommand cmd, object value, int index, ISessionImplementor session)
 		{
 			if (string.IsNullOrEmpty((string)value))
 			{

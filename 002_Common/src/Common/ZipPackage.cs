@@ -128,7 +128,7 @@ namespace Common
 			{
 				// Builds the same part URI form as AddFileToZip; a missing part leaves
 				// unpackStream untouched.
-				Uri partUri = PackUriHelper.CreatePartUri(new System.Uri(".\\" + fileName, UriKind.Relative));
+				Uri partUri = PackUriHelper.CreatePartUri(new System.Uri(fileName, UriKind.Relative));
 				if (zip.PartExists(partUri))
 				{
 					PackagePart part = zip.GetPart(partUri);
@@ -192,7 +192,7 @@ namespace Common
 
 		private static void AddFileToZip(Package zip, string directory, string fileToAdd)
 		{
-			string destFilename = ".\\" + Path.Combine(directory, Path.GetFileName(fileToAdd));
+			string destFilename = Path.Combine(directory, Path.GetFileName(fileToAdd)).Replace("\\", "/");
 			Uri uri = PackUriHelper.CreatePartUri(new Uri(destFilename, UriKind.Relative));
 			// An existing part of the same name is replaced.
 			if (zip.PartExists(uri))
