@@ -141,8 +141,7 @@ namespace Janus.Windows.Schedule
 		/// <param name="id">The id.</param>
 		internal RecurrencePattern(Guid id)
 		{
-			// This constructor leaves the exceptions collection null; DeserializeExceptions
-			// creates it on demand before filling it.
+			this.exceptions = new RecurrenceExceptionCollection(this);
 			this.id = id;
 		}
 
