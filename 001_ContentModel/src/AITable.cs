@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CommonSupport;
 using NHibernate.Type;
 using System.IO;
 using System.Xml.Serialization;

@@ -173,7 +173,7 @@ namespace ContentModel
             {
                 return _familiar;
             }
-            // Setting a non-null familiar on a Player sends a synchronous UpdateFamilarName
+            // Setting a non-null familiar on a Player sends a synchronous FamilarNameConfirmation
             // command and takes whatever name the handler leaves in the parameter.
             set
             {
@@ -186,7 +186,7 @@ namespace ContentModel
                         Telmero.Common.Commands.CommandParam param = new Telmero.Common.Commands.CommandParam();
                         param.SetValue("FamilarName", _familiar.Name);
                         var cmd = new Telmero.Common.Commands.Command();
-                        cmd.CommandKey = Telmero.Common.Commands.CommandEnum.UpdateFamilarName;
+                        cmd.CommandKey = Telmero.Common.Commands.CommandEnum.FamilarNameConfirmation;
                         cmd.Param = param;
                         Telmero.Common.Commands.CommandDispatcher.Instance.SendCommand(null, cmd);
                         // If no handler changes the parameter, the familiar keeps the name that

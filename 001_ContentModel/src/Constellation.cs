@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using ContentModel;
-using CommonSupport;
 using System.IO;
 
 namespace ContentModel

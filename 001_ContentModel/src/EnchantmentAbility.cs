@@ -1,8 +1,6 @@
 using System;
-using NHibernate.Mapping.Attributes;
 using System.Xml.Serialization;
 using NHibernate.Type;
-using CommonSupport;
 using System.IO;
 
 namespace ContentModel

@@ -67,7 +67,7 @@ namespace ContentModel
                 // together with the delete. Without a transaction the command runs on its own.
                 if (s.Transaction != null && s.Transaction.IsActive)
                 {
-                    s.Transaction.Enlist(cmd);
+                    s.Transaction.Enlist((System.Data.Common.DbCommand)cmd);
                 }
 
                 // The order must match the three positional "?" placeholders: ID, GUID,

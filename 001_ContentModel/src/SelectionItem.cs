@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using NHibernate.Mapping.Attributes;
 using System.Xml.Serialization;
 using NHibernate.Type;
-using CommonSupport;
 using System.IO;
 
 namespace ContentModel

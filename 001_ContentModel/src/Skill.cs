@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using NHibernate.Type;
-using CommonSupport;
 using System.ComponentModel;
-using ContentModel.Validation;
 using System.IO;
 
 namespace ContentModel

@@ -3,6 +3,7 @@ namespace ContentModel
     using System;
     using System.Collections;
     using System.Collections.Generic;
+    using Common;
 
     /// <summary>
     /// The text is either stored inline in the stream or kept in the string cache, depending on
@@ -222,7 +223,7 @@ namespace ContentModel
         {
             if (collectionPropertyName == "AllActors")
             {
-                if (collectionObject is StoryActor && ((StoryActor)collectionObject).ActorType == StoryActorType.MainActor)
+                if (collectionObject is StoryActor && ((StoryActor)collectionObject).ActorType == StoryActorType.Master)
                 {
                     base.AddToCollection("Actors", refPropertyName, collectionObject);
                 }
@@ -237,7 +238,7 @@ namespace ContentModel
         {
             if (collectionPropertyName == "AllActors")
             {
-                if (collectionObject is StoryActor && ((StoryActor)collectionObject).ActorType == StoryActorType.MainActor)
+                if (collectionObject is StoryActor && ((StoryActor)collectionObject).ActorType == StoryActorType.Master)
                 {
                     base.RemoveFromCollection("Actors", collectionObject, refPropertyName, clearRefToParent);
                 }
