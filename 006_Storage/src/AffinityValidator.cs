@@ -46,7 +46,7 @@ namespace Storage
 			{
 				messages[PhemeProperty] = "Pheme must be not empty.";
 			}
-			else if (_type == AffinityType.Spell && values[SpellTypeProperty] == null)
+			else if (_type == AffinityType.SpellType && values[SpellTypeProperty] == null)
 			{
 				messages[SpellTypeProperty] = "Spell Type must be not empty.";
 			}

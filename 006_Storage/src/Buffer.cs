@@ -8,7 +8,7 @@ using Common;
 using NHibernate.Metadata;
 using FirebirdSql.Data.FirebirdClient;
 using System.Data;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using System.Collections;
 
 namespace Storage
@@ -84,7 +84,7 @@ namespace Storage
 			// unknown name gives a null type.
 			Type type = Type.GetType(deletedInfo.ObjectType + ", ContentModel");
 			IList objects = session.CreateCriteria(type).
-				Add(new EqExpression("Guid", deletedInfo.Guid)).List(); 
+				Add(Restrictions.Eq("Guid", deletedInfo.Guid)).List(); 
 
 			if (objects.Count == 0)
 				return null;
@@ -157,10 +157,8 @@ namespace Storage
                     _session.Close();
                 }
 
-                // The buffer owns the session factory too; after Close the buffer cannot be used
-                // again.
-                _session.SessionFactory.Close();
-                _session.SessionFactory.Dispose();
+                // The session factory stays open: SessionHolder caches it per file and hands it
+                // out again. After Close the buffer cannot be used again.
                 _session = null;
             }
 		}

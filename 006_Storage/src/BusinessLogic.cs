@@ -198,6 +198,9 @@ namespace Storage
             CreateUniversity(session);
 
             CreateCalendar(session);
+            // Queries outside a transaction do not flush, and the weather and effect rows query
+            // the dates just created.
+            session.Flush();
 
             CreateRumorDefaultDescription(session);
 
@@ -235,7 +238,7 @@ namespace Storage
         {
             ReferenceTable table = DataManager.Create<ReferenceTable>();
             table.Name = "Vendetta";
-            table.TableType = ReferenceTableType.AttributeTable;
+            table.TableType = ReferenceTableType.Vendetta;
             table.AllowDelete = false;
             DataManager.Save(table, session);
 
@@ -398,26 +401,26 @@ namespace Storage
         {
             NHibernate.ISession session = DataManager.DefaultSessionFactory.OpenSession();
             // Two issues per month, on the Eleventh and TwentyFifth, for each month listed here.
-            CreateNewspaperIssue(session, MonthAM.Meroo, DaysAM.Eleventh);
-            CreateNewspaperIssue(session, MonthAM.Meroo, DaysAM.TwentyFifth);
-            CreateNewspaperIssue(session, MonthAM.Druid, DaysAM.Eleventh);
-            CreateNewspaperIssue(session, MonthAM.Druid, DaysAM.TwentyFifth);
-            CreateNewspaperIssue(session, MonthAM.Enfant, DaysAM.Eleventh);
-            CreateNewspaperIssue(session, MonthAM.Enfant, DaysAM.TwentyFifth);
-            CreateNewspaperIssue(session, MonthAM.Hin, DaysAM.Eleventh);
-            CreateNewspaperIssue(session, MonthAM.Hin, DaysAM.TwentyFifth);
-            CreateNewspaperIssue(session, MonthAM.Filch, DaysAM.Eleventh);
-            CreateNewspaperIssue(session, MonthAM.Filch, DaysAM.TwentyFifth);
-            CreateNewspaperIssue(session, MonthAM.Bhysh, DaysAM.Eleventh);
-            CreateNewspaperIssue(session, MonthAM.Bhysh, DaysAM.TwentyFifth);
-            CreateNewspaperIssue(session, MonthAM.Naf, DaysAM.Eleventh);
-            CreateNewspaperIssue(session, MonthAM.Naf, DaysAM.TwentyFifth);
-            CreateNewspaperIssue(session, MonthAM.Laud, DaysAM.Eleventh);
-            CreateNewspaperIssue(session, MonthAM.Laud, DaysAM.TwentyFifth);
-            CreateNewspaperIssue(session, MonthAM.Irt, DaysAM.Eleventh);
-            CreateNewspaperIssue(session, MonthAM.Irt, DaysAM.TwentyFifth);
-            CreateNewspaperIssue(session, MonthAM.Lemn, DaysAM.Eleventh);
-            CreateNewspaperIssue(session, MonthAM.Lemn, DaysAM.TwentyFifth);
+            CreateNewspaperIssue(session, MonthAM.Athonos, DaysAM._11);
+            CreateNewspaperIssue(session, MonthAM.Athonos, DaysAM._25);
+            CreateNewspaperIssue(session, MonthAM.Pramidi, DaysAM._11);
+            CreateNewspaperIssue(session, MonthAM.Pramidi, DaysAM._25);
+            CreateNewspaperIssue(session, MonthAM.Gelamenus, DaysAM._11);
+            CreateNewspaperIssue(session, MonthAM.Gelamenus, DaysAM._25);
+            CreateNewspaperIssue(session, MonthAM.Cheimare, DaysAM._11);
+            CreateNewspaperIssue(session, MonthAM.Cheimare, DaysAM._25);
+            CreateNewspaperIssue(session, MonthAM.Hionosi, DaysAM._11);
+            CreateNewspaperIssue(session, MonthAM.Hionosi, DaysAM._25);
+            CreateNewspaperIssue(session, MonthAM.Nivelos, DaysAM._11);
+            CreateNewspaperIssue(session, MonthAM.Nivelos, DaysAM._25);
+            CreateNewspaperIssue(session, MonthAM.Aruit, DaysAM._11);
+            CreateNewspaperIssue(session, MonthAM.Aruit, DaysAM._25);
+            CreateNewspaperIssue(session, MonthAM.Veranix, DaysAM._11);
+            CreateNewspaperIssue(session, MonthAM.Veranix, DaysAM._25);
+            CreateNewspaperIssue(session, MonthAM.Anedius, DaysAM._11);
+            CreateNewspaperIssue(session, MonthAM.Anedius, DaysAM._25);
+            CreateNewspaperIssue(session, MonthAM.Kaliri, DaysAM._11);
+            CreateNewspaperIssue(session, MonthAM.Kaliri, DaysAM._25);
             DataManager.CommitSession(session);
         }
 
@@ -434,89 +437,89 @@ namespace Storage
         /// <summary>
         /// Builds the in-game year in display order. Regular days get consecutive Order values 0.1
         /// apart, and the week cycle carries across months through dayOfWeek. Extra days (numbered
-        /// above TwentyEighth) are all Manforsday and are created with CreateDateAM directly, so
+        /// above TwentyEighth) are all Holyday and are created with CreateDateAM directly, so
         /// they never advance the week cycle. Each one takes an Order computed from the running
         /// order value, so it sorts among the regular days rather than after them.
         /// </summary>
         private static void CreateCalendar(NHibernate.ISession session)
         {
             decimal order = 1.0M;
-            DayOfWeekAM dayOfWeek = DayOfWeekAM.Sunday;
+            DayOfWeekAM dayOfWeek = DayOfWeekAM.Monday;
 
-            // These two take fixed orders 0.3 and 0.6, which sort before Filch First at 1.0. Filch
+            // These two take fixed orders 0.3 and 0.6, which sort before Hionosi First at 1.0. Hionosi
             // First through TwentyEighth then get 1.0 to 3.7, and the call returns 3.8.
-            CreateDateAM(MonthAM.Filch, DaysAM.TwentyNinth, DayOfWeekAM.Manforsday, 0.3M, session);
-            CreateDateAM(MonthAM.Filch, DaysAM.Thirtieth, DayOfWeekAM.Manforsday, 0.6M, session);
-            order = CreateDatesAM(MonthAM.Filch, DaysAM.First, DaysAM.TwentyEighth, ref dayOfWeek, order, session);
+            CreateDateAM(MonthAM.Hionosi, DaysAM.Muneris, DayOfWeekAM.Holyday, 0.3M, session);
+            CreateDateAM(MonthAM.Hionosi, DaysAM.Itinera, DayOfWeekAM.Holyday, 0.6M, session);
+            order = CreateDatesAM(MonthAM.Hionosi, DaysAM._1, DaysAM._28, ref dayOfWeek, order, session);
 
-            order = CreateDatesAM(MonthAM.Bhysh, DaysAM.First, DaysAM.Fourteenth, ref dayOfWeek, order, session);
+            order = CreateDatesAM(MonthAM.Nivelos, DaysAM._1, DaysAM._14, ref dayOfWeek, order, session);
             // The running order is the slot the next regular day would take. Subtracting 0.5 lets
             // this extra day sort by its Order without shifting the 0.1 steps of the regular days.
-            CreateDateAM(MonthAM.Bhysh, DaysAM.ThirtyFirst, DayOfWeekAM.Manforsday, order - 0.5M, session);
-            order = CreateDatesAM(MonthAM.Bhysh, DaysAM.FifthteenTh, DaysAM.TwentySecond, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Bhysh, DaysAM.ThirtySecond, DayOfWeekAM.Manforsday, order - 0.5M, session);
-            order = CreateDatesAM(MonthAM.Bhysh, DaysAM.TwentyThird, DaysAM.TwentyEighth, ref dayOfWeek, order, session);
+            CreateDateAM(MonthAM.Nivelos, DaysAM.Sententae, DayOfWeekAM.Holyday, order - 0.5M, session);
+            order = CreateDatesAM(MonthAM.Nivelos, DaysAM._15, DaysAM._22, ref dayOfWeek, order, session);
+            CreateDateAM(MonthAM.Nivelos, DaysAM.FestivalOfIasos, DayOfWeekAM.Holyday, order - 0.5M, session);
+            order = CreateDatesAM(MonthAM.Nivelos, DaysAM._23, DaysAM._28, ref dayOfWeek, order, session);
 
-            order = CreateDatesAM(MonthAM.Naf, DaysAM.First, DaysAM.Fourth, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Naf, DaysAM.ThirtyThird, DayOfWeekAM.Manforsday, order - 0.5M, session);
-            order = CreateDatesAM(MonthAM.Naf, DaysAM.Fifth, DaysAM.TwentyEighth, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Naf, DaysAM.ThirtyFourth, DayOfWeekAM.Manforsday, order - 0.5M, session);
+            order = CreateDatesAM(MonthAM.Aruit, DaysAM._1, DaysAM._4, ref dayOfWeek, order, session);
+            CreateDateAM(MonthAM.Aruit, DaysAM.FestivalOfDurandRoad, DayOfWeekAM.Holyday, order - 0.5M, session);
+            order = CreateDatesAM(MonthAM.Aruit, DaysAM._5, DaysAM._28, ref dayOfWeek, order, session);
+            CreateDateAM(MonthAM.Aruit, DaysAM.FestivalOfBlooms, DayOfWeekAM.Holyday, order - 0.5M, session);
 
-            order = CreateDatesAM(MonthAM.Laud, DaysAM.First, DaysAM.Tenth, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Laud, DaysAM.ThirtyFifth, DayOfWeekAM.Manforsday, order - 0.5M, session);
-            order = CreateDatesAM(MonthAM.Laud, DaysAM.Eleventh, DaysAM.TwentyFirst, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Laud, DaysAM.ThirtySixth, DayOfWeekAM.Manforsday, order - 0.5M, session);
-            order = CreateDatesAM(MonthAM.Laud, DaysAM.TwentySecond, DaysAM.TwentyEighth, ref dayOfWeek, order, session);
+            order = CreateDatesAM(MonthAM.Veranix, DaysAM._1, DaysAM._10, ref dayOfWeek, order, session);
+            CreateDateAM(MonthAM.Veranix, DaysAM.FestivalOfTheExile, DayOfWeekAM.Holyday, order - 0.5M, session);
+            order = CreateDatesAM(MonthAM.Veranix, DaysAM._11, DaysAM._21, ref dayOfWeek, order, session);
+            CreateDateAM(MonthAM.Veranix, DaysAM.FountainDays, DayOfWeekAM.Holyday, order - 0.5M, session);
+            order = CreateDatesAM(MonthAM.Veranix, DaysAM._22, DaysAM._28, ref dayOfWeek, order, session);
 
-            order = CreateDatesAM(MonthAM.Irt, DaysAM.First, DaysAM.Twelfth, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Irt, DaysAM.ThirtySeventh, DayOfWeekAM.Manforsday, order - 0.5M, session);
-            order = CreateDatesAM(MonthAM.Irt, DaysAM.Thirteenth, DaysAM.TwentySixth, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Irt, DaysAM.ThirtyEighth, DayOfWeekAM.Manforsday, order - 0.5M, session);
-            order = CreateDatesAM(MonthAM.Irt, DaysAM.TwentySeventh, DaysAM.TwentyEighth, ref dayOfWeek, order, session);
+            order = CreateDatesAM(MonthAM.Anedius, DaysAM._1, DaysAM._12, ref dayOfWeek, order, session);
+            CreateDateAM(MonthAM.Anedius, DaysAM.Diakopi, DayOfWeekAM.Holyday, order - 0.5M, session);
+            order = CreateDatesAM(MonthAM.Anedius, DaysAM._13, DaysAM._26, ref dayOfWeek, order, session);
+            CreateDateAM(MonthAM.Anedius, DaysAM.Pellae, DayOfWeekAM.Holyday, order - 0.5M, session);
+            order = CreateDatesAM(MonthAM.Anedius, DaysAM._27, DaysAM._28, ref dayOfWeek, order, session);
 
-            order = CreateDatesAM(MonthAM.Lemn, DaysAM.First, DaysAM.FifthteenTh, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Lemn, DaysAM.ThirtyNinth, DayOfWeekAM.Manforsday, order - 0.5M, session);
-            order = CreateDatesAM(MonthAM.Lemn, DaysAM.Sixteenth, DaysAM.TwentyThird, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Lemn, DaysAM.Fourtieth, DayOfWeekAM.Manforsday, order - 0.5M, session);
-            order = CreateDatesAM(MonthAM.Lemn, DaysAM.TwentyFourth, DaysAM.TwentyEighth, ref dayOfWeek, order, session);
+            order = CreateDatesAM(MonthAM.Kaliri, DaysAM._1, DaysAM._15, ref dayOfWeek, order, session);
+            CreateDateAM(MonthAM.Kaliri, DaysAM.Theneia, DayOfWeekAM.Holyday, order - 0.5M, session);
+            order = CreateDatesAM(MonthAM.Kaliri, DaysAM._16, DaysAM._23, ref dayOfWeek, order, session);
+            CreateDateAM(MonthAM.Kaliri, DaysAM.Contenda, DayOfWeekAM.Holyday, order - 0.5M, session);
+            order = CreateDatesAM(MonthAM.Kaliri, DaysAM._24, DaysAM._28, ref dayOfWeek, order, session);
 
-            order = CreateDatesAM(MonthAM.Sop, DaysAM.First, DaysAM.Seventh, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Sop, DaysAM.FourtyFirst, DayOfWeekAM.Manforsday, order - 0.5M, session);
-            order = CreateDatesAM(MonthAM.Sop, DaysAM.Eighth, DaysAM.Nineteenth, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Sop, DaysAM.FourtySecond, DayOfWeekAM.Manforsday, order - 0.5M, session);
-            order = CreateDatesAM(MonthAM.Sop, DaysAM.Twentieth, DaysAM.TwentyEighth, ref dayOfWeek, order, session);
+            order = CreateDatesAM(MonthAM.Kapsus, DaysAM._1, DaysAM._7, ref dayOfWeek, order, session);
+            CreateDateAM(MonthAM.Kapsus, DaysAM.Limae, DayOfWeekAM.Holyday, order - 0.5M, session);
+            order = CreateDatesAM(MonthAM.Kapsus, DaysAM._8, DaysAM._19, ref dayOfWeek, order, session);
+            CreateDateAM(MonthAM.Kapsus, DaysAM.TemperanceDay, DayOfWeekAM.Holyday, order - 0.5M, session);
+            order = CreateDatesAM(MonthAM.Kapsus, DaysAM._20, DaysAM._28, ref dayOfWeek, order, session);
 
-            order = CreateDatesAM(MonthAM.Uden, DaysAM.First, DaysAM.Fifth, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Uden, DaysAM.FourtyThird, DayOfWeekAM.Manforsday, order - 0.5M, session);
-            order = CreateDatesAM(MonthAM.Uden, DaysAM.Sixth, DaysAM.Eleventh, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Uden, DaysAM.FourtyFourth, DayOfWeekAM.Manforsday, order - 0.5M, session);
-            order = CreateDatesAM(MonthAM.Uden, DaysAM.Twelfth, DaysAM.TwentyEighth, ref dayOfWeek, order, session);
+            order = CreateDatesAM(MonthAM.Theriventus, DaysAM._1, DaysAM._5, ref dayOfWeek, order, session);
+            CreateDateAM(MonthAM.Theriventus, DaysAM.FestivalOfLanterns, DayOfWeekAM.Holyday, order - 0.5M, session);
+            order = CreateDatesAM(MonthAM.Theriventus, DaysAM._6, DaysAM._11, ref dayOfWeek, order, session);
+            CreateDateAM(MonthAM.Theriventus, DaysAM.TimeOfClouds, DayOfWeekAM.Holyday, order - 0.5M, session);
+            order = CreateDatesAM(MonthAM.Theriventus, DaysAM._12, DaysAM._28, ref dayOfWeek, order, session);
 
-            CreateDateAM(MonthAM.Meroo, DaysAM.FourtyFifth, DayOfWeekAM.Manforsday, order - 0.5M, session);
+            CreateDateAM(MonthAM.Athonos, DaysAM.Juvenalia, DayOfWeekAM.Holyday, order - 0.5M, session);
 
-            order = CreateDatesAM(MonthAM.Meroo, DaysAM.First, DaysAM.Eighteenth, ref dayOfWeek, order, session);
+            order = CreateDatesAM(MonthAM.Athonos, DaysAM._1, DaysAM._18, ref dayOfWeek, order, session);
 
-            CreateDateAM(MonthAM.Meroo, DaysAM.FourtySixth, DayOfWeekAM.Manforsday, order - 0.5M, session);
+            CreateDateAM(MonthAM.Athonos, DaysAM.WorkshopDays, DayOfWeekAM.Holyday, order - 0.5M, session);
 
-            order = CreateDatesAM(MonthAM.Meroo, DaysAM.Nineteenth, DaysAM.TwentyEighth, ref dayOfWeek, order, session);
+            order = CreateDatesAM(MonthAM.Athonos, DaysAM._19, DaysAM._28, ref dayOfWeek, order, session);
 
-            order = CreateDatesAM(MonthAM.Druid, DaysAM.First, DaysAM.TwentyEighth, ref dayOfWeek, order, session);
+            order = CreateDatesAM(MonthAM.Pramidi, DaysAM._1, DaysAM._28, ref dayOfWeek, order, session);
             // Two extra days follow this month, so they use two offsets, -0.7 and -0.4, to keep
             // their Orders distinct and in sequence.
-            CreateDateAM(MonthAM.Druid, DaysAM.FourtySeventh, DayOfWeekAM.Manforsday, order - 0.7M, session);
-            CreateDateAM(MonthAM.Druid, DaysAM.FourtyEighth, DayOfWeekAM.Manforsday, order - 0.4M, session);
+            CreateDateAM(MonthAM.Pramidi, DaysAM.FestivalOfPixies, DayOfWeekAM.Holyday, order - 0.7M, session);
+            CreateDateAM(MonthAM.Pramidi, DaysAM.DanceOfFools, DayOfWeekAM.Holyday, order - 0.4M, session);
 
-            order = CreateDatesAM(MonthAM.Enfant, DaysAM.First, DaysAM.Eighth, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Enfant, DaysAM.FourtyNinth, DayOfWeekAM.Manforsday, order - 0.5M, session);
-            order = CreateDatesAM(MonthAM.Enfant, DaysAM.Ninth, DaysAM.TwentySeventh, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Enfant, DaysAM.Fiftieth, DayOfWeekAM.Manforsday, order - 0.5M, session);
+            order = CreateDatesAM(MonthAM.Gelamenus, DaysAM._1, DaysAM._8, ref dayOfWeek, order, session);
+            CreateDateAM(MonthAM.Gelamenus, DaysAM.Hunt, DayOfWeekAM.Holyday, order - 0.5M, session);
+            order = CreateDatesAM(MonthAM.Gelamenus, DaysAM._9, DaysAM._27, ref dayOfWeek, order, session);
+            CreateDateAM(MonthAM.Gelamenus, DaysAM.LastFeast, DayOfWeekAM.Holyday, order - 0.5M, session);
             // A one-day range is allowed because the loop is inclusive. First equal to last
             // creates exactly one date.
-            order = CreateDatesAM(MonthAM.Enfant, DaysAM.TwentyEighth, DaysAM.TwentyEighth, ref dayOfWeek, order, session);
+            order = CreateDatesAM(MonthAM.Gelamenus, DaysAM._28, DaysAM._28, ref dayOfWeek, order, session);
 
-            order = CreateDatesAM(MonthAM.Hin, DaysAM.First, DaysAM.TwentyEighth, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Hin, DaysAM.FifthFirst, DayOfWeekAM.Manforsday, order - 0.7M, session);
-            CreateDateAM(MonthAM.Hin, DaysAM.FifthSecond, DayOfWeekAM.Manforsday, order - 0.4M, session);
+            order = CreateDatesAM(MonthAM.Cheimare, DaysAM._1, DaysAM._28, ref dayOfWeek, order, session);
+            CreateDateAM(MonthAM.Cheimare, DaysAM.Passing, DayOfWeekAM.Holyday, order - 0.7M, session);
+            CreateDateAM(MonthAM.Cheimare, DaysAM.WeddingFeast, DayOfWeekAM.Holyday, order - 0.4M, session);
         }
 
         /// <summary>
@@ -543,15 +546,15 @@ namespace Storage
         }
 
         /// <summary>
-        /// Wraps Thuresday back to Sunday. Every other value steps to the next underlying byte
-        /// value, so the days from Sunday to Thuresday must keep consecutive enum values.
-        /// Manforsday is never passed in by the shown callers.
+        /// Wraps Sunday back to Monday. Every other value steps to the next underlying byte
+        /// value, so the days from Monday to Sunday must keep consecutive enum values.
+        /// Holyday is never passed in by the shown callers.
         /// </summary>
         private static DayOfWeekAM IncrementDayOfweek(DayOfWeekAM dayOfWeek)
         {
-            if(dayOfWeek == DayOfWeekAM.Thuresday)
+            if(dayOfWeek == DayOfWeekAM.Sunday)
             {
-                return DayOfWeekAM.Sunday;
+                return DayOfWeekAM.Monday;
             }
             else
             {

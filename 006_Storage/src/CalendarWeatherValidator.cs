@@ -29,7 +29,7 @@ namespace Storage
 				// field is not seen here.
 				switch (((CalendarWeather)ValidationObject).CalendarWeatherType)
 				{
-					case CalendarWeatherType.Basic:
+					case CalendarWeatherType.Manual:
 						{
 							if (values[Weather] == null)
 							{

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using ContentModel;
 using FirebirdSql.Data.FirebirdClient;
 
@@ -93,8 +93,8 @@ namespace Storage
 				transaction);
 			command.Parameters.AddWithValue("@indexName", index_name);
 
-			// COUNT(*) arrives as Int32 here; a different provider type would fail the cast.
-			return ( (Int32)command.ExecuteScalar() ) > 0;
+			// COUNT(*) arrives as BIGINT from Firebird 3.
+			return Convert.ToInt64( command.ExecuteScalar() ) > 0;
 		}
 
 		/// <summary>

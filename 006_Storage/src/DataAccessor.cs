@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Reflection;
 
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 
 
 using ContentModel;

@@ -84,6 +84,12 @@ namespace Storage
 				_defaultDBInfo = SessionHolder.GetDBInfo(fileName);
 				_isOfficialContent = (_defaultDBInfo.ModInfo == null);
 				BusinessLogic.Initialize();
+
+				// A new official content gets the basic tables every content needs.
+				if (openMode == OpenMode.Create)
+				{
+					BusinessLogic.Create();
+				}
 			}
 
 			System.Diagnostics.Debug.WriteLine("DataManager.cs DataManager.Initialize end.");
@@ -126,9 +132,9 @@ namespace Storage
 
 		internal static PersistEntity Attach(PersistEntity entity, ISession session)
 		{
-			// Returns the persistent instance from SaveOrUpdateCopy, not the one passed in.
+			// Returns the persistent instance from Merge, not the one passed in.
 			// Callers must keep using the returned object.
-			return session.SaveOrUpdateCopy(entity) as PersistEntity;
+			return session.Merge(entity) as PersistEntity;
 
 		}
 
@@ -228,7 +234,7 @@ namespace Storage
 			}
 
 			// The delete is applied to the persistent copy, not to the detached argument.
-			obj = (PersistEntity)session.SaveOrUpdateCopy(obj);
+			obj = (PersistEntity)session.Merge(obj);
 			session.Delete(obj);
 
 			try
@@ -485,8 +491,11 @@ namespace Storage
 				}
 			}
 
-			obj = (PersistEntity)session.SaveOrUpdateCopy(obj);
-			session.Save(obj);
+			PersistEntity copy = (PersistEntity)session.Merge(obj);
+			session.Save(copy);
+			// Merge leaves a new object unsaved; it takes the saved identifier, so a later save or
+			// reference in this session resolves to the same row instead of another copy.
+			obj.Id = copy.Id;
 		}
 
 		/// <summary>

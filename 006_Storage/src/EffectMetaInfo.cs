@@ -15,11 +15,11 @@ namespace Storage
 		#endregion // Private Fields
 		#region Constructors
 		/// <summary>
-		/// Starts from Phisical, but parsing replaces it with the element's "name" attribute.
+		/// Starts from Absorb, but parsing replaces it with the element's "name" attribute.
 		/// </summary>
 		internal EffectMetaInfo( XmlElement metaInfo )
 			:
-			this( EffectType.Phisical, metaInfo )
+			this( EffectType.Absorb, metaInfo )
 		{
 		}
 

@@ -29,7 +29,7 @@ namespace Storage
 				if (familiar != null && familiar.Id != 0)
 				{
 					IList<ContentModel.Familiar> familiars = DataManager.GetDataAccessor<ContentModel.Familiar>()
-						.GetList( new NHibernate.Expression.EqExpression( "Id", familiar.Id ) );
+						.GetList( NHibernate.Criterion.Restrictions.Eq( "Id", familiar.Id ) );
 
 					foreach (ContentModel.Familiar item in familiars) {
 						// The last conflicting match wins, but every match writes the same

@@ -1,4 +1,3 @@
-using MetadataEngine;
 using System.Xml.XPath;
 
 namespace Storage

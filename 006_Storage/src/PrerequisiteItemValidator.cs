@@ -1,7 +1,7 @@
 using System.Collections.Specialized;
 using Common;
 using ContentModel;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 
 namespace Storage
 {

@@ -1,6 +1,5 @@
 using System.Xml;
 using System.Xml.XPath;
-using MetadataEngine;
 
 namespace Storage
 {

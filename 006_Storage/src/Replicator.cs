@@ -1,13 +1,13 @@
 using System;
 using System.IO;
 using System.Data;
-using System.Reflection;
 using System.Collections;
 using NHibernate;
 using NHibernate.Proxy;
 using System.Collections.Generic;
 using ContentModel;
 using Common;
+using Storage.Publish;
 
 namespace Storage
 {
@@ -63,14 +63,10 @@ namespace Storage
 				_targetBuffer  = new Buffer(SessionHolder.CreateSessionFactory(OpenMode.OpenMod, targetModFile).OpenSession());
 				_targetBuffer.Load();
 
-				sessSource    = SessionHolder.CreateDefaultSessionFactory(OpenMode.OpenMod, sourceModFile).OpenSession();
+				sessSource    = SessionHolder.CreateSessionFactory(OpenMode.OpenMod, sourceModFile).OpenSession();
 				// Nothing is flushed, so the source file is only read.
 				sessSource.FlushMode = FlushMode.Never;
 				_sourceDeletedObjects = GetDeletedObjectsInfo(sessSource);
-
-				// The non-public DoLoadByClass of the session is looked up once per source,
-				// because GetObjectFromSession calls it to load an entity by its class and Id.
-				methodInfo = sessSource.GetType().GetMethod("DoLoadByClass", BindingFlags.Instance | BindingFlags.NonPublic);
 
 				SyncObjects(sessSource);
 				SyncDeletedObjects();
@@ -325,7 +321,7 @@ namespace Storage
 				// null.
 				Type type = NHibernateProxyHelper.GuessClass(propertyValue);
 				if (type != null) 
-					return methodInfo.Invoke(sourceSession, new object[] { type, ((PersistEntity)propertyValue).Id, true, false });
+					return sourceSession.Get(type, ((PersistEntity)propertyValue).Id);
 			}
 
 			return null;
@@ -445,7 +441,6 @@ namespace Storage
 
 		private Buffer _targetBuffer;
 
-		private MethodInfo methodInfo;
 	}
 
 	internal class EntityStateComparer : IComparer<PersistEntity>

@@ -14,7 +14,7 @@ namespace Storage
 		private const string Skill = "Skill";
 		private RollType _type;
 
-		public RollValidator() : base(typeof(Roll)) { _type = RollType.None; }
+		public RollValidator() : base(typeof(Roll)) { _type = RollType.Type1; }
 
 		public RollType Type
 		{
@@ -26,19 +26,19 @@ namespace Storage
 		{
 			StringDictionary result = base.Validate(values);
 
-			// Type must be set before Validate is called; left at None, both branches fall to the
+			// Type must be set before Validate is called; left at Type1, both branches fall to the
 			// default case.
 			if (ValidationObject is RollInitiator)
 			{
 				switch (Type)
 				{
-					case RollType.OpposedSkill:
+					case RollType.Type3:
 						if (values[Skill] == null)
 						{
 							result[Skill] = "Skill must be not empty.";
 						}
 						break;
-					case RollType.PrerequisiteSkill:
+					case RollType.Type4:
 						if (values[Skill] == null)
 						{
 							result[Skill] = "Skill must be not empty.";
@@ -56,13 +56,13 @@ namespace Storage
 			{
 				switch (Type)
 				{
-					case RollType.Skill:
+					case RollType.Type2:
 						if (values[Skill] == null)
 						{
 							result[Skill] = "Skill must be not empty.";
 						}
 						break;
-					case RollType.OpposedSkill:
+					case RollType.Type3:
 						if (values[Skill] == null)
 						{
 							result[Skill] = "Skill must be not empty.";

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using MetadataEngine;
 using System.Xml;
 using System.Xml.XPath;
 

@@ -1,5 +1,5 @@
 using System.Xml;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 
 using ContentModel;
 

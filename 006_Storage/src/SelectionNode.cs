@@ -1,6 +1,6 @@
 using System;
 using System.Xml;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 
 using ContentModel;
 

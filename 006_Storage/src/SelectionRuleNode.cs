@@ -1,7 +1,7 @@
 using System.Xml;
 using ContentModel;
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 
 namespace Storage
 {

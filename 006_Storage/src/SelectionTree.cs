@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 
 namespace Storage
 {

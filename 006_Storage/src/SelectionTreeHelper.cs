@@ -6,7 +6,7 @@ using ContentModel;
 using NHibernate;
 using Common;
 using System.Collections;
-using InnerDateStorage;
+using static Storage.InnerDateStorage;
 
 namespace Storage
 {

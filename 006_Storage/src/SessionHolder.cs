@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Collections;
 using Common;
+using Storage.Publish;
 
 namespace Storage
 {
@@ -55,16 +56,8 @@ namespace Storage
         {
             try
             {
-                // FbPoolManager is reached through reflection, so this depends on the provider's
-                // internal type name. Any failure is ignored and pool clearing then simply does
-                // not happen.
-                Type fbPoolManagerType = Type.GetType("FirebirdSql.Data.FirebirdClient.FbPoolManager, FirebirdSql.Data.FirebirdClient");
-
-                PropertyInfo instanceProperty = fbPoolManagerType.GetProperty("Instance");
-                object instanceObject = instanceProperty.GetValue(null, null);
-
-                MethodInfo clearPoolMethod = fbPoolManagerType.GetMethod("ClearPool");
-                clearPoolMethod.Invoke(instanceObject, new object[] { connectionString });
+                // Any failure is ignored and pool clearing then simply does not happen.
+                FbConnection.ClearPool(connectionString);
             }
             catch { }
         }
@@ -145,6 +138,9 @@ namespace Storage
             csb.Database = fileName;
             csb.UserID = "SYSDBA";
             csb.Password = "MASTERKEY";
+            // No pool: its cleanup timer detaches idle connections on another thread, which can
+            // deadlock the embedded engine against an attach on this one.
+            csb.Pooling = false;
 
             return csb.ToString();
         }
@@ -168,12 +164,14 @@ namespace Storage
 			
 			// Load the ContentModel assembly
             Configuration configuration = new Configuration();
-            Hashtable properties = new Hashtable();
-            properties.Add("hibernate.dialect", "NHibernate.Dialect.FirebirdDialect");
-            properties.Add("hibernate.connection.provider_class", "NHibernate.Connection.DriverConnectionProvider");
-            properties.Add("hibernate.connection.driver_class", "NHibernate.Driver.FirebirdClientDriver");
-            properties.Add("hibernate.connection.connection_string", connectionString);
-            properties.Add("hibernate.show_sql", "false");
+            Dictionary<string, string> properties = new Dictionary<string, string>();
+            properties.Add("dialect", "NHibernate.Dialect.FirebirdDialect");
+            properties.Add("connection.provider", "NHibernate.Connection.DriverConnectionProvider");
+            properties.Add("connection.driver_class", "NHibernate.Driver.FirebirdClientDriver");
+            properties.Add("connection.connection_string", connectionString);
+            properties.Add("show_sql", "false");
+            // One connection per session, as attaching without a pool is slow.
+            properties.Add("connection.release_mode", "on_close");
 
 			configuration.AddProperties(properties);
             configuration.AddAssembly("ContentModel");
@@ -219,12 +217,14 @@ namespace Storage
 			
 			// Load the ContentModel assembly
             Configuration configuration = new Configuration();
-            Hashtable properties = new Hashtable();
-            properties.Add("hibernate.dialect", "NHibernate.Dialect.FirebirdDialect");
-            properties.Add("hibernate.connection.provider_class", "NHibernate.Connection.DriverConnectionProvider");
-            properties.Add("hibernate.connection.driver_class", "NHibernate.Driver.FirebirdClientDriver");
-            properties.Add("hibernate.connection.connection_string", connectionString);
-            properties.Add("hibernate.show_sql", "false");
+            Dictionary<string, string> properties = new Dictionary<string, string>();
+            properties.Add("dialect", "NHibernate.Dialect.FirebirdDialect");
+            properties.Add("connection.provider", "NHibernate.Connection.DriverConnectionProvider");
+            properties.Add("connection.driver_class", "NHibernate.Driver.FirebirdClientDriver");
+            properties.Add("connection.connection_string", connectionString);
+            properties.Add("show_sql", "false");
+            // One connection per session, as attaching without a pool is slow.
+            properties.Add("connection.release_mode", "on_close");
 
             // In Create mode the database file is written from the embedded gzip resource before
             // the factory is built, and any existing file is overwritten.
@@ -358,7 +358,7 @@ namespace Storage
             }
             catch (Exception e)
             {
-                throw new Exception("It is impossible to update the database, because many errors occured." + Environment.NewLine + e.Message);
+                throw new Exception("It is impossible to update the database, because many errors occured." + System.Environment.NewLine + e.Message);
             }
 
             // Try delete temp file
@@ -1365,7 +1365,7 @@ FROM ACTION_ENTITY_BASE_EFFECT c
             // because it is formatted into the SQL text.
             string stmt = string.Format(@"DELETE FROM MOD;
                 INSERT INTO MOD (NAME, AUTHOR, GUID, DATE_CREATION, DATE_MODIFICATION) VALUES ('Mod', '{0}', '{1}',CURRENT_TIMESTAMP,CURRENT_TIMESTAMP)",
-                Environment.UserName.Replace("'", "''"),
+                System.Environment.UserName.Replace("'", "''"),
                 Guid.NewGuid().ToString("N"));
 
             ExecuteScript(fileName, stmt);
@@ -1387,12 +1387,11 @@ FROM ACTION_ENTITY_BASE_EFFECT c
         {
             using (FbConnection connection = GetOpenedFbConnection(fileName))
             {
-                MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(script));
-                TextReader reader = new StreamReader(stream);
-                FbScript fbscript = new FbScript(reader);
+                FbScript fbscript = new FbScript(script);
                 fbscript.Parse();
 
-                FbBatchExecution b = new FbBatchExecution(connection, fbscript);
+                FbBatchExecution b = new FbBatchExecution(connection);
+                b.AppendSqlStatements(fbscript);
                 // Batch execution is called with false, so it runs without this method's own
                 // transaction. Use it for scripts that cannot run together with other changes in
                 // one transaction.
@@ -1423,17 +1422,15 @@ FROM ACTION_ENTITY_BASE_EFFECT c
 
         private static void ExecuteScript(FbTransaction transaction, string script)
         {
-            MemoryStream stream = new MemoryStream(Encoding.UTF8.GetBytes(script));
-            TextReader reader = new StreamReader(stream);
-            FbScript fbscript = new FbScript(reader);
+            FbScript fbscript = new FbScript(script);
             fbscript.Parse();
 
             // FbScript splits the text on statement terminators, so several ';'-separated
             // statements can be passed in one string.
-            foreach (string stmt in fbscript.Results)
+            foreach (FbStatement stmt in fbscript.Results)
             {
                 FbCommand com = transaction.Connection.CreateCommand();
-                com.CommandText = stmt;
+                com.CommandText = stmt.Text;
                 com.Transaction = transaction;
                 com.ExecuteNonQuery();
             }
@@ -1456,9 +1453,9 @@ FROM ACTION_ENTITY_BASE_EFFECT c
             com.Parameters.Add(fieldNameParam);
 
             object obj = com.ExecuteScalar();
-            // count(*) comes back from Firebird as an int here, and the cast depends on that.
+            // count(*) comes back from Firebird 3 as a BIGINT.
             // Catalog names are stored in upper case and padded, so callers pass upper-case names.
-            return ((int)obj > 0);
+            return (Convert.ToInt64(obj) > 0);
         }
 
         private static bool IsFieldExist(string fileName, string tableName, string fieldName)
@@ -1669,11 +1666,11 @@ FROM ACTION_ENTITY_BASE_EFFECT c
             // Connections come from the cached factory's provider, so every file name gets a
             // factory on first use. Callers own the returned connection and must dispose it.
             if (_sessionFactoryList.ContainsKey(fileName))
-                return ((FbConnection)_sessionFactoryList[fileName].SessionFactory.ConnectionProvider.GetConnection());
+                return ((FbConnection)((NHibernate.Engine.ISessionFactoryImplementor)_sessionFactoryList[fileName].SessionFactory).ConnectionProvider.GetConnection());
 			
 			// Opening a connection for an unknown file registers a non-default factory for it as a
 			// side effect.
-			return ((FbConnection)CreateSessionFactory(OpenMode.OpenMod, fileName).ConnectionProvider.GetConnection());
+			return ((FbConnection)((NHibernate.Engine.ISessionFactoryImplementor)CreateSessionFactory(OpenMode.OpenMod, fileName)).ConnectionProvider.GetConnection());
         }
 
         public static void CloseDefaultSessionFactory()

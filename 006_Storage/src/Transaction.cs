@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ContentModel;
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using Common;
 using System.Reflection;
 

@@ -1,6 +1,6 @@
 using System.Xml.XPath;
 using NHibernate;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using ContentModel;
 using Common;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Specialized;
 using ContentModel;
 using Common;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 
 namespace Storage
 {
@@ -25,7 +25,7 @@ namespace Storage
 			if (!(bool)values[IsDefault])
 			{
 				DataAccessor<WeatherType> dataAccessor = DataManager.GetDataAccessor<WeatherType>();
-				System.Collections.Generic.IList<WeatherType> weatherTypes = dataAccessor.GetList(1, new NHibernate.Expression.EqExpression(IsDefault, true));
+				System.Collections.Generic.IList<WeatherType> weatherTypes = dataAccessor.GetList(1, NHibernate.Criterion.Restrictions.Eq(IsDefault, true));
 				
 				if (weatherTypes.Count == 0)
 				{

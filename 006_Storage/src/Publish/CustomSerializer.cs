@@ -373,7 +373,6 @@ namespace Storage.Publish
             Dictionary<Type, List<PersistEntity>> typesObjects =
                 new Dictionary<Type, List<PersistEntity>>(ObjectTypes.Length);
 
-            BinaryFormatter bf = new BinaryFormatter();
             Dictionary<string, string> deletedObjects = GetDeletedObjects(modFolder);
             Dictionary<Type, Dictionary<Guid, byte>> headerNewObjects
                 = GetHeaderObjects(modFolder, ModPublicator.NewHeaderFileName);
@@ -471,7 +470,7 @@ namespace Storage.Publish
                         }
                         else
                         {
-                            bf.Deserialize(fs);
+                            CreateEntity(ObjectTypes[i]).Deserialize(fs);
                         }
                     }
 

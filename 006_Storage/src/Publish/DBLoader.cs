@@ -46,7 +46,7 @@ namespace Storage.Publish
 				FirebirdSql.Data.FirebirdClient.FbCommand command = connection.CreateCommand();
 				command.CommandText = "select count(*) from persist_entity";
 				command.CommandType = System.Data.CommandType.Text;
-				int result = (int)command.ExecuteScalar();
+				int result = Convert.ToInt32(command.ExecuteScalar());
 
 				// Fewer than 100 rows gives one message per object. Otherwise the count is cut to
 				// about 100 messages, e.g. 250 rows gives delimiter 2 and 125 messages.
@@ -72,7 +72,7 @@ namespace Storage.Publish
 			// Ids and types are read on a separate connection before the session opens.
 			Dictionary<long, Type> dict = GetObjects(_fileName);
 			
-			using (ISession session = SessionHolder.CreateDefaultSessionFactory(_mode, _fileName).OpenSession())
+			using (ISession session = SessionHolder.CreateSessionFactory(_mode, _fileName).OpenSession())
 			{
 				DBUtil.CleanDbFile((FirebirdSql.Data.FirebirdClient.FbConnection)session.Connection);
 				// The session only reads, so flushing is turned off and nothing loaded is written

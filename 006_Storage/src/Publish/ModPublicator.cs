@@ -22,8 +22,8 @@ namespace Storage.Publish
 		public static string ModifiedDataFileName = "modified_data.bin";
 		private DBLoader _modLoader;
 		private DBLoader _officialLoader;
-		private int _officialDelimiter;
-		private int _modDelimiter;
+		private int _officialDelimiter = 1;
+		private int _modDelimiter = 1;
 
 		/// <summary>
 		/// Both databases must already be converted, the first must be official content and the
@@ -133,7 +133,7 @@ namespace Storage.Publish
 			PersistentRepository.LargeObjectFolderName = resourceFolder;
 			PersistentRepository.SavedFilesCount = 0;
 			PersistentRepository.SaveStringCache = true;
-			CustomSerializer.Serialize(delta.DeletedObjectGuids, Path.Combine(outputDirectory, DeletedFileName));
+			CustomSerializer.Serialize(delta.DeletedObjectGuids.ConvertAll(g => g.ToString()).ToArray(), Path.Combine(outputDirectory, DeletedFileName));
 			CustomSerializer.Serialize(TransformDB(delta.NewObjects), Path.Combine(outputDirectory, NewHeaderFileName), Path.Combine(outputDirectory, NewDataFileName));
 			CustomSerializer.Serialize(TransformDB(delta.ModifiedObjects), Path.Combine(outputDirectory, ModifiedHeaderFileName), Path.Combine(outputDirectory, ModifiedDataFileName));
 		}

@@ -46,7 +46,7 @@ namespace Storage.Publish
 		public override int GetStepsCount()
 		{
 			int classCount = 0;
-			return this._loader.GetObjectsCount( out classCount ) + 3;
+			return this._loader.GetObjectsCount( ref classCount ) + 3;
 		}
 
 		/// <summary>
