@@ -279,6 +279,21 @@ namespace Janus.Windows.UI.Tab
 			return r;
 		}
 
+		/// <summary>
+		/// Creates every page's controls, as a tab control whose pages all exist does, so that the edit controls on
+		/// pages not yet shown are loaded too; then shows the selected page alone.
+		/// </summary>
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+			foreach (UITabPage page in TabPages)
+			{
+				page.Visible = true;
+				page.CreateControl();
+			}
+			ShowSelected();
+		}
+
 		protected override void OnLayout(LayoutEventArgs levent)
 		{
 			base.OnLayout(levent);
