@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ModTool.Controls;
-using ModTool.Properties;
-using ModTool.Resources;
 
 namespace ModTool
 {
@@ -181,7 +179,8 @@ namespace ModTool
 					DisposeEditControl(editControl);
 					// This runs only on the normal path; on an exception, only a SoundControl is
 					// disposed in the catch blocks.
-					editControl.Dispose();
+					if (editControl != null)
+						editControl.Dispose();
 
 					return result;
 				}

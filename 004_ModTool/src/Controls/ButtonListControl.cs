@@ -95,7 +95,7 @@ namespace ModTool.Controls {
 			Transaction tx = this.Transaction;
 			PersistEntity newEntity = tx.Create(this.ObjectType);
 			InitNewEntity(newEntity);
-			if (this.FormManager.ShowAddChangeDialog(tx, "Add New", this.ObjectType, newEntity) == DialogResult.OK) {
+			if (FormManager.ShowAddChangeDialog(tx, "Add New", this.ObjectType, newEntity) == DialogResult.OK) {
 				// The entity is created in a separate transaction, so it is attached to the form's
 				// transaction before the grid and listeners see it; a null form transaction leaves
 				// it unattached.
@@ -198,10 +198,10 @@ namespace ModTool.Controls {
 		protected override void Initialize() {
 			base.Initialize();
 
-			_newButton.Image = (System.Drawing.Image)this.ImageProvider.GetImage("ControlNew");
-			_addButton.Image = (System.Drawing.Image)this.ImageProvider.GetImage("ControlAdd");
-			_changeButton.Image = (System.Drawing.Image)this.ImageProvider.GetImage("ControlChange");
-			_deleteButton.Image = (System.Drawing.Image)this.ImageProvider.GetImage("ControlDelete");
+			_newButton.Image = (System.Drawing.Image)ImageProvider.GetImage("ControlNew");
+			_addButton.Image = (System.Drawing.Image)ImageProvider.GetImage("ControlAdd");
+			_changeButton.Image = (System.Drawing.Image)ImageProvider.GetImage("ControlChange");
+			_deleteButton.Image = (System.Drawing.Image)ImageProvider.GetImage("ControlDelete");
 
 			ApplyButtonsVisibility();
 		}

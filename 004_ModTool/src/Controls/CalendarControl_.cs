@@ -9,10 +9,10 @@ namespace ModTool.Controls
 	public partial class CalendarControl : ModTool.Controls.EditControl
 	{
 		private System.ComponentModel.IContainer components;
-		private ModTool.BaseComboBox _monthComboBox;
+		private ModTool.Controls.BaseComboBox _monthComboBox;
 		private System.Windows.Forms.Label _monthLabel;
 		private System.Windows.Forms.Label _dayLabel;
-		private ModTool.BaseComboBox _dayComboBox;
+		private ModTool.Controls.BaseComboBox _dayComboBox;
 		private Janus.Windows.EditControls.UIGroupBox _calendarGroupBox;
 
 		protected override void Dispose(bool disposing)
@@ -30,10 +30,10 @@ namespace ModTool.Controls
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this._monthComboBox = new ModTool.BaseComboBox();
+            this._monthComboBox = new ModTool.Controls.BaseComboBox();
             this._monthLabel = new System.Windows.Forms.Label();
             this._dayLabel = new System.Windows.Forms.Label();
-            this._dayComboBox = new ModTool.BaseComboBox();
+            this._dayComboBox = new ModTool.Controls.BaseComboBox();
             this._calendarGroupBox = new Janus.Windows.EditControls.UIGroupBox();
             ((System.ComponentModel.ISupportInitialize)(this._calendarGroupBox)).BeginInit();
             this._calendarGroupBox.SuspendLayout();

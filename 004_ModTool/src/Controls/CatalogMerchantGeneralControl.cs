@@ -53,8 +53,8 @@ namespace ModTool.Controls
 		{
 			if (sender is UICheckBox)
 			{
-				// Unchecked maps to Other, not to the type the catalog had before.
-				this.DataObject.Type = ((UICheckBox)sender).Checked ? CatalogType.Merchant : CatalogType.Other;
+				// Unchecked maps to Catalog, not to the type the catalog had before.
+				this.DataObject.Type = ((UICheckBox)sender).Checked ? CatalogType.Merchant : CatalogType.Catalog;
 			}
 		}
 

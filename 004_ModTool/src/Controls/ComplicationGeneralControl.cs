@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ContentModel.Stories;
 using Storage;
 using Base = ContentModel;
 

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using ContentModel.Stories;
 using Storage;
 using Base = ContentModel;
 

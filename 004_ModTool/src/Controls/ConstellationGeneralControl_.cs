@@ -10,7 +10,7 @@ namespace ModTool.Controls
 	{
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Label _constellationTypeLabel;
-		private ModTool.BaseComboBox _constellationTypeComboBox;
+		private ModTool.Controls.BaseComboBox _constellationTypeComboBox;
 		private ModTool.Controls.NameControl _nameControl;
 
 		protected override void Dispose(bool disposing)
@@ -29,7 +29,7 @@ namespace ModTool.Controls
 		private void InitializeComponent()
 		{
             this._constellationTypeLabel = new System.Windows.Forms.Label();
-            this._constellationTypeComboBox = new ModTool.BaseComboBox();
+            this._constellationTypeComboBox = new ModTool.Controls.BaseComboBox();
             this._nameControl = new ModTool.Controls.NameControl();
             this.SuspendLayout();
             // 

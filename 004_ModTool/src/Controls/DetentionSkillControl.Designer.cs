@@ -3,7 +3,7 @@ namespace ModTool.Controls {
         private System.ComponentModel.IContainer components;
         private ModTool.Controls.ChooseControl _skillControl;
         private System.Windows.Forms.Label _skillLabel;
-        private ModTool.DayOfWeekComboBox _dayOfWeekComboBox;
+        private ModTool.Controls.DayOfWeekComboBox _dayOfWeekComboBox;
         private System.Windows.Forms.Label _dayOfWeekLabel;
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace ModTool.Controls {
         private void InitializeComponent() {
             this._skillControl = new ModTool.Controls.ChooseControl();
             this._skillLabel = new System.Windows.Forms.Label();
-            this._dayOfWeekComboBox = new ModTool.DayOfWeekComboBox();
+            this._dayOfWeekComboBox = new ModTool.Controls.DayOfWeekComboBox();
             this._dayOfWeekLabel = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

@@ -29,7 +29,7 @@ namespace ModTool.Controls
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this._bindingManager = new ModTool.Controls.BindingManager(this.components);
+			this._bindingManager = new ModTool.BindingManager(this.components);
 			this.SuspendLayout();
 			// 
 			// EditControl

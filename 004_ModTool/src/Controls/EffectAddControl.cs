@@ -31,7 +31,7 @@ namespace ModTool.Controls
 			EffectControl control = new EffectControl();
 
 			this.InitNewEntity(persistEntity);
-			if (this.FormManager.ShowAddChangeDialog(t, "Add New Effect", this.ObjectType, persistEntity, control, true) == DialogResult.OK) 
+			if (FormManager.ShowAddChangeDialog(t, "Add New Effect", this.ObjectType, persistEntity, control, true) == DialogResult.OK) 
 			{
 				// The dialog's DataObject is attached, not the entity created above, because the
 				// dialog may hand back another instance.
@@ -52,7 +52,7 @@ namespace ModTool.Controls
 			control.CollectionObjectType = this.ObjectType;
 			// On OK, t holds the picked effect; it is only added when it differs from the current
 			// row, so picking that row again adds nothing.
-			if (this.FormManager.ShowSelectDialog(this.Transaction, "Add Effect", this.ObjectType, ref t, control, true) == DialogResult.OK) 
+			if (FormManager.ShowSelectDialog(this.Transaction, "Add Effect", this.ObjectType, ref t, control, true) == DialogResult.OK) 
 			{
 				t = this.AttachChangingObject(this.FormTransaction, t);
 				if (t != this.CurrentPersistEntity)
@@ -77,7 +77,7 @@ namespace ModTool.Controls
 				// FormTransaction only on OK.
 				ContentModel.PersistEntity persistEntity = this.AttachChangingObject(t, this.CurrentPersistEntity);
 
-				if (this.FormManager.ShowAddChangeDialog(t, "Change Effect", this.ObjectType, persistEntity, control, true) == DialogResult.OK)  
+				if (FormManager.ShowAddChangeDialog(t, "Change Effect", this.ObjectType, persistEntity, control, true) == DialogResult.OK)  
 				{
 					persistEntity = this.AttachChangingObject(this.FormTransaction, control.DataObject);
 					this.ChangingObject(persistEntity);

@@ -6,7 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using Storage;
 using ContentModel;
-using NHibernate.Expression;
+using NHibernate.Criterion;
 using Janus.Windows.GridEX;
 
 namespace ModTool.Controls
@@ -31,7 +31,7 @@ namespace ModTool.Controls
             DataAccessor<Effect> accessor = DataManager.GetDataAccessor<Effect>();
             // Only Everyday == true rows are loaded, so an effect saved with the flag cleared
             // drops out of the list on the next refresh.
-            IList<Effect> dataSource = accessor.GetList(new EqExpression("Everyday", true));
+            IList<Effect> dataSource = accessor.GetList(Restrictions.Eq("Everyday", true));
             return dataSource;
         }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Common;
-using ModTool.Design;
 using Storage;
 using System.Collections;
 using System.Xml;
@@ -116,7 +115,7 @@ namespace ModTool.Controls
 		{
 			// Images are stored as base64 inside the XML wrapper. The HTML sits in CDATA, so it is
 			// not escaped.
-			get { return string.Format(_contentTemplate, Convert.ToBase64String(_titleImageControl.ImageContent), Convert.ToBase64String(_monogramImageControl.ImageContent), _webBrowser.DocumentText.Trim()); }
+			get { return string.Format(_contentTemplate, Convert.ToBase64String(_titleImageControl.ImageContent), Convert.ToBase64String(_monogramImageControl.ImageContent), (_document != null ? _document.body.innerHTML : _webBrowser.DocumentText).Trim()); }
 			set
 			{
 				ParseContent(value);
@@ -125,6 +124,8 @@ namespace ModTool.Controls
 		}
 
 		private bool _isDocumentCompleted;
+		/// <summary>The editor's own document, kept when the WebBrowser has no HTML engine (off Windows).</summary>
+		private IHTMLDocument2 _document;
 		private IHTMLDocument2 Document
 		{
 			get
@@ -134,7 +135,7 @@ namespace ModTool.Controls
 					return (_webBrowser.Document.DomDocument as mshtml.IHTMLDocument2);
 				}
 
-				return null;
+				return _document;
 			}
 		}
 
@@ -238,6 +239,14 @@ namespace ModTool.Controls
 		private void LoadDocument()
 		{
 			_webBrowser.DocumentText = _html;
+			// Without an HTML engine (off Windows) the browser gives no document: the editor keeps
+			// its own over the HTML, completed at once as DocumentCompleted would do.
+			if (_webBrowser.Document == null)
+			{
+				_document = new HTMLDocument(_html);
+				if (DataObject != null)
+					_webBrowser_DocumentCompleted(_webBrowser, null);
+			}
 			// designMode "On" is what makes the loaded HTML editable.
 			Document.designMode = "On";
 		}
@@ -471,7 +480,7 @@ namespace ModTool.Controls
 		{
 			// Creating is allowed only for a bare caret that is not on an existing link, because
 			// pasteHTML replaces the current range.
-			return !IsChangeLinkEnabled() && Document.selection.type == "None";
+			return !IsChangeLinkEnabled() && Document != null && Document.selection.type == "None";
 		}
 
 		private bool IsChangeLinkEnabled()
@@ -488,7 +497,7 @@ namespace ModTool.Controls
 				// The new link lives in a nested transaction. It joins ActorLinks and the document
 				// only when the dialog returns OK.
 				StoryActorLink actor = (StoryActorLink)transaction.Create(typeof(StoryActorLink));
-				actor.LinkType = StoryActorLinkType.Location;
+				actor.LinkType = StoryActorLinkType.Manual;
 				control.CurrentActorLink = actor;
 
 				if (FormManager.ShowAddChangeDialog(transaction, "Create Actor Link", typeof(StoryActorLink), DataObject, control, true) == DialogResult.OK)
@@ -582,6 +591,8 @@ namespace ModTool.Controls
 
 		private IHTMLAnchorElement GetCurrentLink()
 		{
+		    if (Document == null)
+		        return null;
 		    IHTMLSelectionObject selection = Document.selection;
 
 		    // A "Control" selection occurs when the non-editable anchor itself is selected as an

@@ -4,10 +4,7 @@ using System.Windows.Forms;
 
 using Common;
 using Storage;
-using Storage.DataCollector;
-using Storage.Repository;
 
-using TOEE = Storage.Repository.TOEE;
 
 
 namespace ModTool.Controls

@@ -4,14 +4,12 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Storage;
 using ContentModel;
-using ModTool.Progress;
 using ModTool.Forms;
 using Common;
 using Janus.Windows.GridEX;
 
 namespace ModTool.Controls
 {
-	[ToolboxItem(true)]
     public partial class ListControl : ButtonListControl
     {
 		protected override void Initialize()

@@ -2,7 +2,6 @@ namespace ModTool.Controls
 {
     using System.Collections.Generic;
     using System.Drawing;
-    using Base;
     using Janus.Windows.UI.Tab;
     using System.Windows.Forms;
 

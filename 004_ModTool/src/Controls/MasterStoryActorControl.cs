@@ -56,9 +56,9 @@ namespace ModTool.Controls
         protected override void LoadingData()
         {
             base.LoadingData();
-            // Only item actors carry a selection path; the path is applied to whatever tree is
+            // Only master actors carry a selection path; the path is applied to whatever tree is
             // already in the panel.
-            if (DataObject != null && DataObject.ActorType == StoryActorType.Item)
+            if (DataObject != null && DataObject.ActorType == StoryActorType.Master)
                 this.SelectionNodePath = new SelectionNodePath(((SelectionItem)this.DataObject).SelectionPath, (PersistEntity)null);
         }
 

@@ -12,7 +12,7 @@ namespace ModTool.Controls
 	public class MultiSelectListControl : ListControl
 	{
 		private System.ComponentModel.IContainer components;
-		private GridEXSelectedItemCollection _selectedItems;
+		private System.Collections.Generic.List<GridEXSelectedItem> _selectedItems;
 
 		protected override void Dispose( bool disposing )
 		{
@@ -102,9 +102,9 @@ namespace ModTool.Controls
 		protected override void SaveGridSettings()
 		{
 			base.SaveGridSettings();
-			// Keeps the grid's current selection collection so RestoreGridSettings can reselect
-			// rows by position after the grid reloads.
-			_selectedItems = _gridEX.SelectedItems;
+			// Copies the grid's current selection so RestoreGridSettings can reselect rows by
+			// position after the grid reloads.
+			_selectedItems = new System.Collections.Generic.List<GridEXSelectedItem>(_gridEX.SelectedItems);
 		}
 
 		protected override void RestoreGridSettings()

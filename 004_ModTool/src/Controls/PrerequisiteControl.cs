@@ -148,8 +148,8 @@ namespace ModTool.Controls
 					"Existence")
 				{
 					_comparatorComboBox.Items.Clear();
-					_comparatorComboBox.Items.Add(PrerequisiteComparatorResolver.GetName(PrerequisiteComparator.Equal), 
-						PrerequisiteComparator.Equal);
+					_comparatorComboBox.Items.Add(PrerequisiteComparatorResolver.GetName(PrerequisiteComparator.Equals), 
+						PrerequisiteComparator.Equals);
                     _comparatorComboBox.Items.Add(PrerequisiteComparatorResolver.GetName(PrerequisiteComparator.NotEqual),
 						PrerequisiteComparator.NotEqual);
 					_valueEditBox.Enabled = false;

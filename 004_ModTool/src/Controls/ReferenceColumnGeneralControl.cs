@@ -6,11 +6,8 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 
-using ModTool.Interface;
-using ModTool.Reports;
 using Storage;
 using ContentModel;
-using Storage.Undo;
 
 namespace ModTool.Controls
 {
@@ -82,7 +79,7 @@ namespace ModTool.Controls
 		}
 
         /// <summary>
-        /// The magnitude box is disabled only when the column's ReferenceTable is a Cards table.
+        /// The magnitude box is disabled only when the column's ReferenceTable is a Gambit (card) table.
         /// With no table it stays enabled. If DataObject is not a ReferenceColumn, the state from
         /// the previous load is kept.
         /// </summary>
@@ -91,7 +88,7 @@ namespace ModTool.Controls
             if (DataObject is ReferenceColumn)
             {
                 _magnitudeEditBox.Enabled = ((ReferenceColumn)DataObject).ReferenceTable == null
-                                        || ((ReferenceColumn)DataObject).ReferenceTable.TableType != ReferenceTableType.Cards;
+                                        || ((ReferenceColumn)DataObject).ReferenceTable.TableType != ReferenceTableType.Gambit;
             }
             base.LoadingData();
 

@@ -128,9 +128,9 @@ namespace ModTool.Controls
         {
             // The type check runs first so the cast never meets a non-table object; other table
             // types keep the add control's default limits.
-            if( DataObject is ReferenceTable && ( ( ReferenceTable )DataObject ).TableType == ReferenceTableType.NpcCategory )
+            if( DataObject is ReferenceTable && ( ( ReferenceTable )DataObject ).TableType == ReferenceTableType.Vendetta )
             {
-                // Min and max both 6 pin an NpcCategory table to exactly six columns.
+                // Min and max both 6 pin a Vendetta table to exactly six columns.
                 _columnsAddControl.MinEntityNumber = 6;
                 _columnsAddControl.MaxEntityNumber = 6;
             }

@@ -41,16 +41,16 @@ namespace ModTool.Controls
                         switch (((RollBonus)item).BonusType)
                         {
                             // BonusValue 3 gives "Value = 3".
-                            case RollBonusType.Value:
+                            case RollBonusType.Number:
                                 ((RollBonus)item).DisplayName = string.Format("Value = {0}", ((RollBonus) item).BonusValue);
                                 break;
-                            case RollBonusType.Name:
+                            case RollBonusType.Presence:
                                 if (((RollBonus)item).BonusEntity != null)
                                      ((RollBonus)item).DisplayName = SelectionTreeHelper.GetFriendlyPathName(((RollBonus)item).BonusEntity.SelectionPath);
                                 break;
                             // The entity's friendly path is followed by the value, for example
                             // "<path> with Value = 3". With no entity, the name stays "N/A".
-                            case RollBonusType.Status:
+                            case RollBonusType.Numeric:
                                 if (((RollBonus)item).BonusEntity != null)
                                     ((RollBonus)item).DisplayName = string.Format("{0} with Value = {1}", SelectionTreeHelper.GetFriendlyPathName(((RollBonus)item).BonusEntity.SelectionPath), ((RollBonus)item).BonusValue);
                                 break;

@@ -141,24 +141,24 @@ namespace ModTool.Controls
 
         private void _bonusTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Attribute uses only the value, Specialty only the entity, and Ability both. Any
+            // Number uses only the value, Presence only the entity, and Numeric both. Any
             // other type leaves both controls as they were.
             switch ((RollBonusType)_bonusTypeComboBox.SelectedValue)
             {
-                case RollBonusType.Attribute:
+                case RollBonusType.Number:
                     {
                         this._bonusValueEditBox.Enabled = true;
                         this._bonusEntityControl.Enabled = false;
                         break;
                     }
-                case RollBonusType.Specialty:
+                case RollBonusType.Presence:
                     {
                         this._bonusValueEditBox.Enabled = false;
                         this._bonusEntityControl.Enabled = true;
                         break;
                     }
 
-                case RollBonusType.Ability:
+                case RollBonusType.Numeric:
                     {
                         this._bonusValueEditBox.Enabled = true;
                         this._bonusEntityControl.Enabled = true;

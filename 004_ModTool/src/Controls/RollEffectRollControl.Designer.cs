@@ -1,4 +1,3 @@
-using ContentModel.Effects;
 
 namespace ModTool.Controls
 {

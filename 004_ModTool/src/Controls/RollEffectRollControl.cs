@@ -1,5 +1,4 @@
 using ContentModel;
-using ContentModel.Effects;
 
 namespace ModTool.Controls
 {

@@ -39,7 +39,7 @@ namespace ModTool.Controls
 			// state.
 			switch( ( RollType )_rollTypeComboBox.SelectedValue )
 			{
-				case RollType.AdvancedAchievement:
+				case RollType.Type1:
 					{
 						_powerEditBox.Enabled = true;
 
@@ -54,7 +54,7 @@ namespace ModTool.Controls
 						break;
 					}
 
-				case RollType.Challlenge:
+				case RollType.Type2:
 					{
 
 						_powerEditBox.Enabled = true;
@@ -70,7 +70,7 @@ namespace ModTool.Controls
 						break;
 					}
 
-				case RollType.Contested:
+				case RollType.Type3:
 					{
 						_powerEditBox.Enabled = false;
 
@@ -85,7 +85,7 @@ namespace ModTool.Controls
 						break;
 					}
 
-				case RollType.SkillAchievement:
+				case RollType.Type4:
 					{
 						_powerEditBox.Enabled = false;
 

@@ -231,7 +231,7 @@ namespace ModTool.Controls
             // Rule nodes are skipped at the top level. Deeper levels are screened in
             // CreateChildNodes.
             foreach (SelectionNode node in tree.RootNode.ChildNodes)
-                if (node.NodeType != SelectionNodeType.Rule)
+                if (node.NodeType != SelectionNodeType.RuleNode)
                     CreateChildNodes(node, rootNode);
             return rootNode.Nodes;
         }
@@ -253,12 +253,12 @@ namespace ModTool.Controls
 
         private void CreateChildNodes(SelectionNode selectionNode, TreeNode treeNode)
         {
-            // The suppressed kinds and Subnet are dropped together with their whole subtree.
+            // The suppressed kinds and Ref nodes are dropped together with their whole subtree.
             if (selectionNode.NodeType == SelectionNodeType.Presence && _suppressPresence)
                 return;
             if (selectionNode.NodeType == SelectionNodeType.Choice && _suppressChoice)
                 return;
-            if (selectionNode.NodeType == SelectionNodeType.Subnet)
+            if (selectionNode.NodeType == SelectionNodeType.Ref)
                 return;
             if (selectionNode.NodeType == SelectionNodeType.List)
             {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
-using ModTool.Classes;
 using System.Windows.Forms;
 using ContentModel;
 
@@ -437,7 +436,8 @@ namespace ModTool.Controls
 			// Thresholds are a fixed set of ten (min and max both 10) with no new, add or delete
 			// buttons, so clearing sort keys keeps rows in their stored order rather than letting
 			// the grid reorder them.
-			this._thresholdAddControl.Columns[0].GridEX.RootTable.SortKeys.Clear();
+			if (this._thresholdAddControl.Columns.Count > 0)
+				this._thresholdAddControl.Columns[0].GridEX.RootTable.SortKeys.Clear();
 		}
 
 		private void IsReseachSkillCheckBox_CheckedChanged(object sender, EventArgs e)

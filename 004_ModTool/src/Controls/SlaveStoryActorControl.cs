@@ -142,7 +142,7 @@ namespace ModTool.Controls
 					if (treeNode.Text == DataObject.GetName())
 					{
 						selectedNode = treeNode;
-						if (DataObject.SelectionMode == StoryActorSelectionMode.RandomSelection)
+						if (DataObject.SelectionMode == StoryActorSelectionMode.Random)
 						{
 							// For random mode, child 0 is always the "Random" node built by
 							// CreateTreeNode for collections.
@@ -263,7 +263,7 @@ namespace ModTool.Controls
 				// Collections always get a "Random" child first; SelectTreeNode relies on that
 				// index.
 				TreeNode randomNode = new TreeNode("Random");
-				randomNode.Tag = new TreeNodeDescr(slaveDescr, StoryActorSelectionMode.RandomSelection, null);
+				randomNode.Tag = new TreeNodeDescr(slaveDescr, StoryActorSelectionMode.Random, null);
 				node.Nodes.Add(randomNode);
 				if (!slaveDescr.RandomOnly)
 				{
@@ -279,7 +279,7 @@ namespace ModTool.Controls
 							foreach (PersistEntity slavePersist in realValue)
 							{
 								TreeNode slaveNode = new TreeNode(slavePersist.DisplayName);
-								slaveNode.Tag = new TreeNodeDescr(slaveDescr, StoryActorSelectionMode.SelectedObject, slavePersist);
+								slaveNode.Tag = new TreeNodeDescr(slaveDescr, StoryActorSelectionMode.Selection, slavePersist);
 								selectedNode.Nodes.Add(slaveNode);
 							}
 						}
@@ -295,7 +295,7 @@ namespace ModTool.Controls
 				}
 				// A single-valued property selects its current object directly, and the value may
 				// be null when the master entity is missing.
-				node.Tag = new TreeNodeDescr(slaveDescr, StoryActorSelectionMode.SelectedObject, value);
+				node.Tag = new TreeNodeDescr(slaveDescr, StoryActorSelectionMode.Selection, value);
 			}
 			return node;
 		}

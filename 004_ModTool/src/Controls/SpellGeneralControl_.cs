@@ -10,7 +10,7 @@ namespace ModTool.Controls
 	public partial class SpellGeneralControl : EditControl
 	{
 		private System.ComponentModel.IContainer components;		
-		private ModTool.BaseComboBox _rarityTypeComboBox;
+		private ModTool.Controls.BaseComboBox _rarityTypeComboBox;
 		private System.Windows.Forms.Label _rarityTypeLabel;
 	
 		protected override void Dispose(bool disposing)
@@ -28,7 +28,7 @@ namespace ModTool.Controls
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this._rarityTypeComboBox = new ModTool.BaseComboBox();
+            this._rarityTypeComboBox = new ModTool.Controls.BaseComboBox();
             this._rarityTypeLabel = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

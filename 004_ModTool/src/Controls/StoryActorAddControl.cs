@@ -97,7 +97,7 @@ namespace ModTool.Controls
         {
             if (newEntity is StoryActor)
             {
-                ((StoryActor) newEntity).ActorType = StoryActorType.Leader;
+                ((StoryActor) newEntity).ActorType = StoryActorType.Master;
                 ((StoryActor)newEntity).ActorObjectType = typeof(Character).Name;
             }
             base.InitNewEntity(newEntity);

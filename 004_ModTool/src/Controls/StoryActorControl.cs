@@ -234,7 +234,7 @@ namespace ModTool.Controls
 				_actor.ActorType = StoryActorType.Master;
 				_actor.Parent = null;
 				// Master actors are always saved with Selective mode.
-				_actor.SelectionMode = StoryActorSelectionMode.Selective;
+				_actor.SelectionMode = StoryActorSelectionMode.Selection;
 				this._actor.ActorObjectType = _masterStoryActorControl.ObjectType.Name;
 				SelectionNodePath selectedPath = _masterStoryActorControl.SelectionNodePath;
 				if(selectedPath != null)

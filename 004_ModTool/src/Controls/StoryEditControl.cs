@@ -4,10 +4,8 @@ using System.Windows.Forms;
 
 using Janus.Windows.GridEX;
 
-using ModTool.Interface;
 using Storage;
 using ContentModel;
-using Storage.Undo;
 
 namespace ModTool.Controls
 {

@@ -76,7 +76,7 @@ namespace ModTool.Controls
 			select.CollectionObjectType = this.ObjectType;
 			// The current object goes in by ref, so on OK it holds the chosen entry; on any other
 			// result nothing is added.
-			if (this.FormManager.ShowSelectDialog(this.Transaction, "Add", this.ObjectType, ref personage, select, false) == DialogResult.OK) 
+			if (FormManager.ShowSelectDialog(this.Transaction, "Add", this.ObjectType, ref personage, select, false) == DialogResult.OK) 
 			{
 				this.AddingObject(personage);
 			}

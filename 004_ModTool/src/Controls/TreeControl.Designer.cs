@@ -55,7 +55,7 @@ namespace ModTool.Controls
             //
             _bottomGroupBox.BackgroundStyle = BackgroundStyle.Panel;
             _bottomGroupBox.Dock = DockStyle.Fill;
-            _bottomGroupBox.FrameStyle = FrameStyle.None;
+            _bottomGroupBox.FrameStyle = Janus.Windows.EditControls.FrameStyle.None;
             _bottomGroupBox.Location = new Point(3, 43);
             _bottomGroupBox.Name = "_bottomGroupBox";
             _bottomGroupBox.Size = new Size(430, 366);
@@ -67,7 +67,7 @@ namespace ModTool.Controls
             _topGroupBox.Controls.Add(_treeComboBox);
             _topGroupBox.Controls.Add(_treeLabel);
             _topGroupBox.Dock = DockStyle.Fill;
-            _topGroupBox.FrameStyle = FrameStyle.None;
+            _topGroupBox.FrameStyle = Janus.Windows.EditControls.FrameStyle.None;
             _topGroupBox.Location = new Point(3, 3);
             _topGroupBox.Name = "_topGroupBox";
             _topGroupBox.Size = new Size(430, 34);

@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
-using Tool.Util;
 using Storage;
 
 #endregion

@@ -5,11 +5,8 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 
-using Misc;
-using ModTool.Interface;
 using Storage;
 using ContentModel;
-using Storage.Undo;
 
 namespace ModTool.Controls
 {

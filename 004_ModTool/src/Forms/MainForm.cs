@@ -74,9 +74,9 @@ namespace ModTool.Forms
 			{
 				// Only the first control of each page is checked. Its designer caption "Control
 				// Caption" is replaced by the tab text.
-				if( tabPage.Controls.Count > 0 && tabPage.Controls[0] is ListControl )
+				if( tabPage.Controls.Count > 0 && tabPage.Controls[0] is ModTool.Controls.ListControl )
 				{
-					( (ListControl)tabPage.Controls[0] ).Caption = tabPage.Text;
+					( (ModTool.Controls.ListControl)tabPage.Controls[0] ).Caption = tabPage.Text;
 				}
 			}
 
@@ -141,7 +141,7 @@ namespace ModTool.Forms
 
 						WaitManager.Start( delegate
 						{
-							DataManager.Initialize( SessionMode.Typed, OpenMode.Create, saveFileDlg.FileName );
+							DataManager.Initialize( SessionMode.Modder, OpenMode.Create, saveFileDlg.FileName );
 							// Both flags are false because this already runs inside
 							// WaitManager.Start, and a file created just now needs no version
 							// check.
@@ -252,7 +252,7 @@ namespace ModTool.Forms
 					SessionHolder.Update( fileName );
 				}
 
-				DataManager.Initialize( SessionMode.Typed, mode, fileName );
+				DataManager.Initialize( SessionMode.Modder, mode, fileName );
 
 				ContentModel.PersistentRepository.UseFileForLargeObjects = false;
 				ContentModel.PersistentRepository.UseStringCache = false;
@@ -333,9 +333,9 @@ namespace ModTool.Forms
 			{
 				foreach( Control control in _mainTab.SelectedTab.Controls )
 				{
-					if( control is ListControl && control.Visible )
+					if( control is ModTool.Controls.ListControl && control.Visible )
 					{
-						_currentListControl = (ListControl)control;
+						_currentListControl = (ModTool.Controls.ListControl)control;
 						break;
 					}
 				}
@@ -403,7 +403,7 @@ namespace ModTool.Forms
 						{
 							Cursor.Current = Cursors.WaitCursor;
 
-							DataManager.Initialize( SessionMode.Typed, OpenMode.CreateFromBase, saveFileDlg.FileName, openFileDlg.FileName );
+							DataManager.Initialize( SessionMode.Modder, OpenMode.CreateMod, saveFileDlg.FileName, openFileDlg.FileName );
 
 							OpenTelmeroDB( saveFileDlg.FileName, OpenMode.Open );
 						}

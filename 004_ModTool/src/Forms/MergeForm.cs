@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using Common;
 using Storage;
+using Storage.Publish;
 
 namespace ModTool.Forms
 {

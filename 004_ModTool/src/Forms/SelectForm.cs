@@ -112,6 +112,7 @@ namespace ModTool.Forms
     /// <param name="dataObject"></param>
     public override void LoadData(object dataObject)
     {
+      base.LoadData(dataObject);
       // Without a picker nothing is loaded, but changes are still accepted.
       if (this.SelectControl != null)
       {

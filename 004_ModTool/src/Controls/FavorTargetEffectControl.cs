@@ -1,0 +1,11 @@
+namespace ModTool.Controls
+{
+    public partial class FavorTargetEffectControl : TargetEffectControl
+    {
+        public FavorTargetEffectControl()
+        {
+            // Adds a Use Relationship check box below the inherited sections.
+            InitializeComponent();
+        }
+    }
+}
