@@ -355,6 +355,20 @@ namespace ModTool.Controls
 
 
 
+		/// <summary>
+		/// Keeps the visible buttons at the right edge and gives the box the rest of the width, so
+		/// that font scaling of the children cannot push the buttons out of sight.
+		/// </summary>
+		protected override void OnLayout( LayoutEventArgs e )
+		{
+			base.OnLayout( e );
+			int buttonsWidth = 0;
+			foreach ( ColumnStyle style in _tableLayoutPanel.ColumnStyles )
+				buttonsWidth += (int) style.Width;
+			_tableLayoutPanel.Width = buttonsWidth;
+			_tableLayoutPanel.Left = Math.Max( 0, Width - buttonsWidth );
+			_entityEditBox.Width = Math.Max( 0, _tableLayoutPanel.Left - 4 );
+		}
 		protected override void OnEnabledChanged( EventArgs e )
 		{
 			base.OnEnabledChanged( e );

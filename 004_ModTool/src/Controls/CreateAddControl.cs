@@ -38,6 +38,7 @@ namespace ModTool.Controls
         protected override void FlushDeletedObject(Transaction transaction, PersistEntity currentObject)
         {
             transaction.Delete(currentObject);
+            transaction.Commit();
         }
 
         protected override PersistEntity AttachChangingObject(Transaction transaction, PersistEntity entity)

@@ -11,13 +11,24 @@ namespace ModTool.Controls
 			InitializeComponent();
 		}
 
+		/// <summary>
+		/// The regent is stored through the college's instructors (College.Regent), which the
+		/// college does not cascade to: the chosen instructor joins the edit form's transaction,
+		/// so the new regent and its IsRegent/College values are saved with the college.
+		/// </summary>
+		protected override void SetCurrentObject(ContentModel.PersistEntity value)
+		{
+			if (value != null && FormTransaction != null)
+				value = FormTransaction.Attach(value);
+			base.SetCurrentObject(value);
+		}
+
 		private void InitializeComponent()
 		{
 			this.SuspendLayout();
 			// 
 			// RegentChooseControl
 			// 
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.Name = "RegentChooseControl";
 			this.Size = new System.Drawing.Size(337, 27);
 			this.ResumeLayout(false);

@@ -46,6 +46,15 @@ namespace ModTool.Controls
 			get { return null; }
 		}
 
+		/// <summary>
+		/// The tree choosers hide New and Add: Change opens the tree dialog also while nothing is chosen.
+		/// </summary>
+		protected override void UpdateButtons()
+		{
+			base.UpdateButtons();
+			_changeButton.Enabled = true;
+		}
+
 		protected override void NewObject()
 		{
 			SelectionItem item = null;

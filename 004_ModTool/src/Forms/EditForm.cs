@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Common;
 using ContentModel;
-using Janus.Windows.UI.Tab;
 
 namespace ModTool.Forms
 {
@@ -61,33 +60,8 @@ namespace ModTool.Forms
 		{
 			base.LoadingData();
 			if (EditControl != null)
-			{
-				ShowAllPages(EditControl);
 				EditControl.LoadData(DataObject);
-			}
 			AcceptChanges();
-		}
-
-		/// <summary>
-		/// The controls on a tab page are created, and so initialized (each sets its validator
-		/// there), only when the page is first shown. The edit controls expect all of them
-		/// initialized before the data is loaded, so every page is shown once and the first
-		/// selection is then restored.
-		/// </summary>
-		private static void ShowAllPages(Control parent)
-		{
-			foreach (Control child in parent.Controls)
-			{
-				UITab tab = child as UITab;
-				if (tab != null)
-				{
-					UITabPage selected = tab.SelectedTab;
-					foreach (UITabPage page in tab.TabPages)
-						tab.SelectedTab = page;
-					tab.SelectedTab = selected;
-				}
-				ShowAllPages(child);
-			}
 		}
 
 		protected override void SavingData()
