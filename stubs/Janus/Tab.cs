@@ -139,7 +139,6 @@ namespace Janus.Windows.UI.Tab
 			_strip.GripStyle = ToolStripGripStyle.Hidden;
 			_strip.CanOverflow = true;
 			_strip.Dock = DockStyle.Top;
-			_strip.ItemClicked += (s, e) => SelectedTab = (UITabPage)e.ClickedItem.Tag;
 			_list.IntegralHeight = false;
 			_list.Dock = DockStyle.Left;
 			_list.Visible = false;
@@ -234,6 +233,8 @@ namespace Janus.Windows.UI.Tab
 			{
 				ToolStripButton button = new ToolStripButton(page.Text);
 				button.Tag = page;
+				// Click, not the strip's ItemClicked: a header in the overflow menu raises only its own.
+				button.Click += delegate { SelectedTab = page; };
 				_strip.Items.Add(button);
 				_list.Items.Add(page.Text ?? "");
 			}

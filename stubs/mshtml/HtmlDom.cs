@@ -3,7 +3,6 @@
 // elements, attributes and text, writes them back as HTML (tag names upper case, as mshtml does), and
 // keeps a caret at the end of the body where pasted HTML or clipboard text is inserted.
 
-using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
@@ -70,7 +69,6 @@ namespace mshtml
 			List<object> nodes = new List<object>();
 			Stack<HTMLElement> open = new Stack<HTMLElement>();
 			open.Push(parent);
-			List<object> current = nodes;
 			int i = 0;
 			while (i < html.Length)
 			{

@@ -1,0 +1,132 @@
+using System;
+using System.IO;
+using System.Xml;
+
+using Common;
+using ContentModel;
+using ModTool.Controls;
+using ModTool.Forms;
+using Storage;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// Stories in ModTool (004): the adventure editor, the story text editor and the complication's
+	/// rules. Needs an X display (Xvfb) and the embedded Firebird engine.
+	/// </summary>
+	[Collection("PersistentRepository")]
+	public class StoryTests
+	{
+		private static void CreateContent(string name)
+		{
+			string file = Path.Combine(Path.GetTempPath(), name);
+			DataManager.Close();
+			File.Delete(file);
+			DataManager.Initialize(SessionMode.Modder, OpenMode.Create, file);
+		}
+
+		private static StoryActorLink AddActorLink(Transaction transaction, Story story)
+		{
+			StoryActor actor = (StoryActor)transaction.Create(typeof(StoryActor));
+			actor.ActorType = StoryActorType.Master;
+			actor.SelectionPath = "300/301";
+			actor.Story = story;
+			story.Actors.Add(actor);
+			StoryActorLink link = (StoryActorLink)transaction.Create(typeof(StoryActorLink));
+			link.Actor = actor;
+			return link;
+		}
+
+		private static string Anchor(Guid guid, string text)
+		{
+			return "<A link_guid=\"" + guid + "\" link_type=\"actor\">" + text + "</A>";
+		}
+
+		private static string Html(string content)
+		{
+			XmlDocument document = new XmlDocument();
+			document.LoadXml(content);
+			return document.SelectSingleNode("//content/html").FirstChild.Value;
+		}
+
+		[Fact]
+		public void StoryTextIsSavedAsContentWithItsLinksNamedAfterTheirActors()
+		{
+			CreateContent("StoryTests1.amo");
+			Transaction transaction = new Transaction();
+			Adventure adventure = (Adventure)transaction.Create(typeof(Adventure));
+			StoryActorLink link = AddActorLink(transaction, adventure);
+			adventure.ActorLinks.Add(link);
+			adventure.Text = "<P>Meet " + Anchor(link.Guid, "old") + Anchor(Guid.NewGuid(), "gone") + "</P>";
+
+			string first;
+			using (BaseForm form = new BaseForm { Transaction = transaction })
+			{
+				ExtendedEditor editor = new ExtendedEditor();
+				form.Controls.Add(editor);
+				form.Show();
+				editor.LoadData(adventure);
+				editor.SaveData();
+				first = adventure.Text;
+				// Read back: the saved content loads and saves again unchanged.
+				editor.LoadData(adventure);
+				editor.SaveData();
+			}
+
+			Assert.Equal("<P>Meet " + Anchor(link.Guid, "[Character]Player") + "</P>", Html(first));
+			Assert.Equal(first, adventure.Text);
+			Assert.Equal(new[] { link }, adventure.ActorLinks);
+		}
+
+		[Fact]
+		public void AdventureWithExitAndInvestigationIsSavedThroughItsEditorAndReopens()
+		{
+			CreateContent("StoryTests2.amo");
+			Transaction transaction = new Transaction();
+			Adventure adventure = (Adventure)transaction.Create(typeof(Adventure));
+			adventure.Name = "Lost Key";
+			StoryActorLink link = AddActorLink(transaction, adventure);
+			Exit exit = (Exit)transaction.Create(typeof(Exit));
+			exit.Name = "Door";
+			exit.Adventure = adventure;
+			exit.SuccessActorLinks.Add(link);
+			exit.SuccessText = "<P>" + Anchor(link.Guid, "x") + "</P>";
+			adventure.Exits.Add(exit);
+			Investigation investigation = (Investigation)transaction.Create(typeof(Investigation));
+			investigation.Name = "Search";
+			investigation.Adventure = adventure;
+			adventure.Investigations.Add(investigation);
+			transaction.Save(exit.SuccessActorLinks[0].Actor);
+			transaction.Save(exit);
+			transaction.Save(investigation);
+
+			using (EditForm form = new EditForm { Transaction = transaction, EditControl = new AdventureControl() })
+			{
+				form.Show();
+				form.LoadData(adventure);
+				form.SaveData();
+			}
+
+			Adventure saved = new Transaction().Session.Get<Adventure>(adventure.Id);
+			Assert.Equal("Lost Key", saved.Name);
+			Assert.StartsWith("<content>", saved.Text);
+			Assert.Equal("Door", saved.Exits[0].Name);
+			Assert.Contains(link.Guid.ToString(), saved.Exits[0].SuccessText);
+			Assert.Equal(link.Guid, saved.Exits[0].SuccessActorLinks[0].Guid);
+			Assert.Equal("Search", saved.Investigations[0].Name);
+			Assert.Equal(StoryActorType.Master, saved.Actors[0].ActorType);
+		}
+
+		[Fact]
+		public void ComplicationValidatorAsksForTheComplicationType()
+		{
+			CreateContent("StoryTests3.amo");
+			NameValueDictionary values = new NameValueDictionary();
+			Assert.Equal("Complication Type must be not empty.", new ComplicationValidator().Validate(values)["ComplicationType"]);
+
+			values["ComplicationType"] = new Transaction().Create(typeof(ComplicationType));
+			Assert.Null(new ComplicationValidator().Validate(values)["ComplicationType"]);
+		}
+	}
+}
