@@ -261,17 +261,17 @@ namespace Storage
 		}
 
 		/// <summary>
-		/// Children are added before this level, so for duplicates the order lets later entries
-		/// come from outer levels.
+		/// This level is added before its children, so an owner is saved (cascading to the
+		/// transient objects it holds) before the children that point at those objects.
 		/// </summary>
 		protected void FillObjects(List<PersistEntity> objects)
 		{
+			objects.AddRange(_objects.Values);
+
 			foreach (Transaction nestedTransaction in _nestedTransactionList)
 			{
 				nestedTransaction.FillObjects(objects);
 			}
-
-			objects.AddRange(_objects.Values);
 		}
 
 		protected void FillDeletedObjects(List<PersistEntity> objects)

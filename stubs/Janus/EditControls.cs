@@ -59,6 +59,21 @@ namespace Janus.Windows.EditControls
 			get { return base.Image; }
 			set { base.Image = value != null && !ImageSize.IsEmpty && value.Size != ImageSize ? new Bitmap(value, ImageSize) : value; }
 		}
+
+		/// <summary>
+		/// Runs the Click handlers before the form takes the button's DialogResult, as on .NET
+		/// (Mono closes a modal form at once, before the handlers run).
+		/// </summary>
+		protected override void OnClick(EventArgs e)
+		{
+			DialogResult result = DialogResult;
+			DialogResult = DialogResult.None;
+			base.OnClick(e);
+			DialogResult = result;
+			Form form = FindForm();
+			if (form != null && result != DialogResult.None)
+				form.DialogResult = result;
+		}
 	}
 
 	/// <summary>
@@ -86,6 +101,14 @@ namespace Janus.Windows.EditControls
 		{
 			if (FrameStyle != FrameStyle.None)
 				base.OnPaint(e);
+		}
+
+		/// <summary>
+		/// Without a frame the caption's room is not kept: docked children fill the whole box.
+		/// </summary>
+		public override Rectangle DisplayRectangle
+		{
+			get { return FrameStyle == FrameStyle.None ? ClientRectangle : base.DisplayRectangle; }
 		}
 	}
 

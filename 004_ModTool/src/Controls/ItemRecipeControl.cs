@@ -364,7 +364,6 @@ namespace ModTool.Controls
 			this._ingridientsAddControl.ObjectTypeName = "Ingredient";
 			this._bindingManager.SetProperty(this._ingridientsAddControl, "Recipe");
 			this._ingridientsAddControl.PropertyName = "Ingredients";
-			this._ingridientsAddControl.PropertyNameOfOwner = "Recipe";
 			this._ingridientsAddControl.RemoveObjectDelegate = null;
 			this._ingridientsAddControl.RollbackObjectDelegate = null;
 			this._ingridientsAddControl.Size = new System.Drawing.Size(938, 378);

@@ -95,7 +95,7 @@ namespace ModTool.Controls
 			this._uiTab.Dock = System.Windows.Forms.DockStyle.Fill;
 			this._uiTab.Location = new System.Drawing.Point(0, 0);
 			this._uiTab.Name = "_uiTab";
-			this._uiTab.Size = new System.Drawing.Size(660, 360);
+			this._uiTab.Size = new System.Drawing.Size(760, 360);
 			this._uiTab.TabIndex = 0;
 			this._uiTab.TabPages.AddRange(new Janus.Windows.UI.Tab.UITabPage[] {
 				this._generalTabPage,
@@ -324,7 +324,7 @@ namespace ModTool.Controls
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.Controls.Add(this._uiTab);
 			this.Name = "MonsterControl";
-			this.Size = new System.Drawing.Size(660, 360);
+			this.Size = new System.Drawing.Size(760, 360);
 			((System.ComponentModel.ISupportInitialize)(this._uiTab)).EndInit();
 			this._uiTab.ResumeLayout(false);
 			this._generalTabPage.ResumeLayout(false);

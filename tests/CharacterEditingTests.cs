@@ -1,0 +1,218 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Common;
+using ContentModel;
+using ModTool;
+using ModTool.Controls;
+using ModTool.Forms;
+using Storage;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The character editors of ModTool (students, instructors, familiars, monsters, colleges,
+	/// classes, personalities, locations, reference tables, newspaper issues) run through the
+	/// program's own edit dialog on a new official content. Needs an X display.
+	/// </summary>
+	[Collection("Storage")]
+	public class CharacterEditingTests : IDisposable
+	{
+		private readonly string _folder = Path.Combine(Path.GetTempPath(), "CharacterEditingTests_" + Guid.NewGuid().ToString("N"));
+
+		public CharacterEditingTests()
+		{
+			Directory.CreateDirectory(_folder);
+			DataManager.Initialize(SessionMode.Modder, OpenMode.Create, Path.Combine(_folder, "x.amo"));
+		}
+
+		public void Dispose()
+		{
+			DataManager.Close();
+			Directory.Delete(_folder, true);
+		}
+
+		private static T Stored<T>(T entity) where T : PersistEntity
+		{
+			return DataManager.GetList(typeof(T)).Cast<T>().Single(e => e.Guid == entity.Guid);
+		}
+
+		/// <summary>
+		/// What the tabs' New button does: a dialog on a new transaction, the type's edit control,
+		/// the edit made through <paramref name="edit"/>, then OK.
+		/// </summary>
+		private static void EditAndSave(Transaction transaction, PersistEntity entity, Action<EditControl> edit)
+		{
+			using (EditForm form = new EditForm())
+			{
+				form.Transaction = transaction;
+				form.EditControl = ControlFactory.CreateEditControl(ReflectionHelper.GetEntityType(entity));
+				form.LoadData(entity);
+				form.Show();
+				Application.DoEvents();
+				if (edit != null)
+					edit(form.EditControl);
+				form.SaveData();
+			}
+		}
+
+		private static T Find<T>(Control root) where T : Control
+		{
+			foreach (Control child in root.Controls)
+			{
+				T found = child as T ?? Find<T>(child);
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
+
+		private static T Create<T>(Action<T> init) where T : PersistEntity
+		{
+			Transaction transaction = new Transaction();
+			T entity = (T)transaction.Create(typeof(T));
+			init(entity);
+			transaction.Commit();
+			return entity;
+		}
+
+		[Theory]
+		[InlineData(typeof(Student))]
+		[InlineData(typeof(Instructor))]
+		[InlineData(typeof(Familiar))]
+		[InlineData(typeof(Monster))]
+		[InlineData(typeof(College))]
+		[InlineData(typeof(Clazz))]
+		[InlineData(typeof(Personality))]
+		[InlineData(typeof(Location))]
+		[InlineData(typeof(ReferenceTable))]
+		public void NewEntityIsSavedThroughItsEditControl(Type type)
+		{
+			Transaction transaction = new Transaction();
+			PersistEntity entity = transaction.Create(type);
+			string property = type == typeof(Student) || type == typeof(Instructor) ? "FirstName" : "Name";
+			type.GetProperty(property).SetValue(entity, "Edited " + type.Name);
+
+			EditAndSave(transaction, entity, null);
+
+			PersistEntity stored = DataManager.GetList(type).Cast<PersistEntity>().Single(e => e.Guid == entity.Guid);
+			Assert.Equal("Edited " + type.Name, type.GetProperty(property).GetValue(stored));
+		}
+
+		[Fact]
+		public void NewspaperIssueIsSavedOnItsCalendarDate()
+		{
+			DateAM date = DataManager.GetList<DateAM>()[40];
+			Transaction transaction = new Transaction();
+			NewspaperIssue issue = (NewspaperIssue)transaction.Create(typeof(NewspaperIssue));
+			issue.DateName = "Extra";
+			issue.IssueDate = date;
+
+			EditAndSave(transaction, issue, null);
+
+			Assert.Equal(date.Id, Stored(issue).IssueDate.Id);
+			Assert.Equal("Extra", Stored(issue).DateName);
+		}
+
+		[Fact]
+		public void RegentChosenInTheCollegeDialogIsSavedAmongItsInstructors()
+		{
+			College college = Create<College>(c => c.Name = "Ars");
+			// Made by the regent chooser's New button in its own transaction.
+			Instructor regent = Create<Instructor>(i => i.FirstName = "Alba");
+
+			Transaction transaction = new Transaction();
+			EditAndSave(transaction, transaction.Attach(college), control =>
+				Find<RegentChooseControl>(control).CurrentObject = regent);
+
+			College stored = Stored(college);
+			Assert.Equal(regent.Guid, stored.Regent.Guid);
+			Assert.Single(stored.Instructors);
+		}
+
+		[Fact]
+		public void VendettaTableIsPinnedToSixColumnsAndGambitColumnsHaveNoMagnitude()
+		{
+			ReferenceTable vendetta = DataManager.GetList<ReferenceTable>().Single(t => t.TableType == ReferenceTableType.Vendetta);
+			using (ReferenceTableControl control = new ReferenceTableControl())
+			using (Form form = new Form())
+			{
+				form.Controls.Add(control);
+				form.Show();
+				control.LoadData(vendetta);
+				AddControl columns = Find<AddControl>(control);
+				Assert.Equal(6, columns.MinEntityNumber);
+				Assert.Equal(6, columns.MaxEntityNumber);
+			}
+
+			ReferenceColumn column = DataManager.Create<ReferenceColumn>();
+			column.ReferenceTable = DataManager.Create<ReferenceTable>();
+			column.ReferenceTable.TableType = ReferenceTableType.Gambit;
+			using (ReferenceColumnGeneralControl control = new ReferenceColumnGeneralControl())
+			using (Form form = new Form())
+			{
+				form.Controls.Add(control);
+				form.Show();
+				control.LoadData(column);
+				Assert.False(Find<Janus.Windows.GridEX.EditControls.NumericEditBox>(control).Enabled);
+			}
+		}
+
+		private static string Message(ObjectValidator validator, PersistEntity entity, string property, object value)
+		{
+			validator.ValidationObject = entity;
+			NameValueDictionary values = new NameValueDictionary();
+			foreach (string magnitude in new[] { "PersonalMagnitude", "InterestsMagnitude", "GoalMagnitude", "StudiesMagnitude" })
+				values[magnitude] = 25;
+			values[property] = value;
+			return validator.Validate(values)[property];
+		}
+
+		[Fact]
+		public void ValidatorsReportEmptyRequiredFields()
+		{
+			Assert.Equal("{0} must be not empty.", Message(new CollegeValidator(), DataManager.Create<College>(), "Name", ""));
+			Assert.Equal("{0} must be not empty.", Message(new StudentValidator(), DataManager.Create<Student>(), "FirstName", null));
+			Assert.Equal("{0} must be not empty.", Message(new FamiliarValidator(), DataManager.Create<Familiar>(), "Name", ""));
+			Assert.Equal("{0} must be not empty.", Message(new UniversityValidator(), BusinessLogic.University, "Name", ""));
+			Assert.Equal("Magnitude must be in inteval from 1 to 99.", Message(new ReferenceColumnValidator(), DataManager.Create<ReferenceColumn>(), "Magnitude", 0));
+		}
+
+		private static ReferenceColumn NewColumn(ReferenceTable table)
+		{
+			ReferenceColumn column = DataManager.Create<ReferenceColumn>();
+			column.ReferenceTable = table;
+			return column;
+		}
+
+		[Fact]
+		public void ValidatorsRejectTakenFamiliarsAndRegentsAndBadMagnitudes()
+		{
+			Student owner = Create<Student>(s => s.FirstName = "Owner");
+			Familiar familiar = Create<Familiar>(f => { f.Name = "Cat"; f.Character = owner; });
+			Assert.Equal("This familiar already assigned to another character.",
+				Message(new FamiliarValidator(), Create<Student>(s => s.FirstName = "Other"), "Familiar", familiar));
+
+			Instructor regent = Create<Instructor>(i => i.FirstName = "Alba");
+			College college = Create<College>(c => c.Name = "Ars");
+			Transaction transaction = new Transaction();
+			College attached = (College)transaction.Attach(college);
+			attached.Regent = (Instructor)transaction.Attach(regent);
+			transaction.Save(attached);
+			transaction.Commit();
+			Assert.Equal("This instructor already assigned to college.",
+				Message(new UniversityValidator(), BusinessLogic.University, "Legate", regent));
+
+			ReferenceTable vendetta = DataManager.GetList<ReferenceTable>().Single(t => t.TableType == ReferenceTableType.Vendetta);
+			Assert.Equal("This Table already has Column with such Magnitude.",
+				Message(new ReferenceColumnValidator(), NewColumn(vendetta), "Magnitude", 3));
+
+			NameValueDictionary values = new NameValueDictionary();
+			values["PersonalMagnitude"] = 40; values["InterestsMagnitude"] = 30; values["GoalMagnitude"] = 20; values["StudiesMagnitude"] = 20;
+			Assert.StartsWith("Sum of Personal AI Magnitude", new StudentValidator().Validate(values)["PersonalMagnitude"]);
+		}
+	}
+}

@@ -1,0 +1,110 @@
+using System;
+using System.IO;
+using System.Linq;
+using Common;
+using ContentModel;
+using ModTool.Controls;
+using ModTool.Forms;
+using Storage;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The edit dialog of ModTool saving through its transaction, the required name, and a child
+	/// list's items added and removed in nested transactions. Needs an X display.
+	/// </summary>
+	[Collection("Storage")]
+	public class EditingTests : IDisposable
+	{
+		private readonly string _folder = Path.Combine(Path.GetTempPath(), "EditingTests_" + Guid.NewGuid().ToString("N"));
+
+		public EditingTests()
+		{
+			Directory.CreateDirectory(_folder);
+			DataManager.Initialize(SessionMode.Modder, OpenMode.Create, Path.Combine(_folder, "x.amo"));
+		}
+
+		public void Dispose()
+		{
+			DataManager.Close();
+			Directory.Delete(_folder, true);
+		}
+
+		/// <summary>
+		/// Gives access to the removal step of a child list.
+		/// </summary>
+		private class ChildList : CreateAddControl
+		{
+			public void Remove(Transaction transaction, PersistEntity entity)
+			{
+				FlushDeletedObject(transaction, entity);
+			}
+		}
+
+		private static bool IsStored<T>(PersistEntity entity) where T : PersistEntity
+		{
+			return DataManager.GetList(typeof(T)).Cast<T>().Any(e => e.Guid == entity.Guid);
+		}
+
+		private static void EditAndSave(Transaction transaction, PersistEntity entity, string name)
+		{
+			using (EditForm form = new EditForm())
+			{
+				form.Transaction = transaction;
+				form.EditControl = new NameControl();
+				form.LoadData(entity);
+				form.Show();
+				form.EditControl.Text = name;
+				form.SaveData();
+			}
+		}
+
+		[Fact]
+		public void EditFormSavesAndCommitsItsTransaction()
+		{
+			Transaction transaction = new Transaction();
+			BackgroundType type = (BackgroundType)transaction.Create(typeof(BackgroundType));
+
+			EditAndSave(transaction, type, "Noble");
+
+			Assert.Equal("Noble", DataManager.GetList(typeof(BackgroundType)).Cast<BackgroundType>().Single(e => e.Guid == type.Guid).Name);
+		}
+
+		[Fact]
+		public void EmptyRequiredNameIsRefused()
+		{
+			Transaction transaction = new Transaction();
+			BackgroundType type = (BackgroundType)transaction.Create(typeof(BackgroundType));
+
+			NoteException error = Assert.Throws<NoteException>(() => EditAndSave(transaction, type, ""));
+
+			Assert.Contains("Name must be not empty.", error.Message);
+			Assert.False(IsStored<BackgroundType>(type));
+		}
+
+		[Fact]
+		public void ChildListItemIsAddedAndRemoved()
+		{
+			Transaction transaction = new Transaction();
+			Merit merit = (Merit)transaction.Create(typeof(Merit));
+			Transaction nested = transaction.CreateNestedTransaction();
+			PrerequisiteItem item = (PrerequisiteItem)nested.Create(typeof(PrerequisiteItem));
+			merit.Prerequisite.AddToCollection("Items", "Prerequisite", item);
+			nested.Commit();
+			transaction.Save(merit);
+			transaction.Commit();
+			Assert.True(IsStored<PrerequisiteItem>(item));
+
+			transaction = new Transaction();
+			Merit stored = (Merit)transaction.Attach(DataManager.GetList(typeof(Merit)).Cast<Merit>().Single(e => e.Guid == merit.Guid));
+			PrerequisiteItem child = stored.Prerequisite.Items.Single();
+			stored.Prerequisite.RemoveFromCollection("Items", child, "Prerequisite", true);
+			new ChildList().Remove(transaction.CreateNestedTransaction(), child);
+			transaction.Save(stored);
+			transaction.Commit();
+
+			Assert.False(IsStored<PrerequisiteItem>(item));
+		}
+	}
+}
