@@ -161,6 +161,85 @@ namespace Tests
 			}
 		}
 
+		/// <summary>
+		/// Gives access to the delete step of the college's instructors list.
+		/// </summary>
+		private class InstructorList : InstructorAddControl
+		{
+			public void Remove(Transaction transaction, PersistEntity entity) { DeletingObject(transaction, entity); }
+		}
+
+		[Fact]
+		public void InstructorDeletedFromTheCollegeListLeavesTheCollege()
+		{
+			College college = Create<College>(c => c.Name = "Ars");
+			Instructor bruno = Create<Instructor>(i => { i.FirstName = "Bruno"; college.AddToCollection("Instructors", "College", i); });
+			Transaction transaction = new Transaction();
+			using (InstructorList list = new InstructorList { ObjectTypeName = "Instructor", PropertyName = "Instructors", PropertyNameOfOwner = "College" })
+			using (Form form = new Form())
+			{
+				form.Controls.Add(list);
+				form.Show();
+				College attached = (College)transaction.Attach(college);
+				list.LoadData(attached);
+				list.Remove(transaction, attached.Instructors.Single());
+			}
+			transaction.Commit();
+			Assert.Null(Stored(bruno).College);
+		}
+
+		/// <summary>
+		/// Gives access to the delete step of an instructor's classes list.
+		/// </summary>
+		private class ClassList : AddControl
+		{
+			public void Remove(Transaction transaction, PersistEntity entity) { DeletingObject(transaction, entity); }
+		}
+
+		[Fact]
+		public void ClassDeletedFromTheInstructorListLeavesTheInstructor()
+		{
+			Instructor alba = Create<Instructor>(i => i.FirstName = "Alba");
+			Clazz clazz = Create<Clazz>(c => { c.Name = "Runes"; alba.AddToCollection("Clazzes", "Instructor", c); });
+			Transaction transaction = new Transaction();
+			using (ClassList list = new ClassList { ObjectTypeName = "Clazz", PropertyName = "Clazzes", PropertyNameOfOwner = "Instructor" })
+			using (Form form = new Form())
+			{
+				form.Controls.Add(list);
+				form.Show();
+				Instructor attached = (Instructor)transaction.Attach(alba);
+				list.LoadData(attached);
+				list.Remove(transaction, attached.Clazzes.Single());
+				transaction.Save(attached);
+			}
+			transaction.Commit();
+			Assert.Null(Stored(clazz).Instructor);
+		}
+
+		/// <summary>
+		/// Gives access to the add and delete steps of the Default Rumor Description tab.
+		/// </summary>
+		private class RumorList : DefaultRumorDescriptionListControl
+		{
+			public void Add(PersistEntity entity) { NewingObject(entity); }
+			public void Remove(PersistEntity entity) { DeletingObject(new Transaction(), entity); }
+		}
+
+		[Fact]
+		public void DefaultRumorDescriptionIsDeletedFromItsList()
+		{
+			RumorDescription description = Create<RumorDescription>(d => d.Name = "Gossip");
+			using (RumorList list = new RumorList())
+			using (Form form = new Form())
+			{
+				form.Controls.Add(list);
+				form.Show();
+				list.Add(description);
+				list.Remove(description);
+			}
+			Assert.DoesNotContain(DataManager.GetList<RumorDescription>(), d => d.Guid == description.Guid);
+		}
+
 		private static string Message(ObjectValidator validator, PersistEntity entity, string property, object value)
 		{
 			validator.ValidationObject = entity;

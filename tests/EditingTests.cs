@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Common;
 using ContentModel;
 using ModTool.Controls;
@@ -105,6 +106,20 @@ namespace Tests
 			transaction.Commit();
 
 			Assert.False(IsStored<PrerequisiteItem>(item));
+		}
+
+		[Fact]
+		public void CalendarEffectListOffersNoNew()
+		{
+			using (Form form = new Form())
+			{
+				CalendarEffectListControl list = new CalendarEffectListControl { ObjectTypeName = "CalendarEffect" };
+				form.Controls.Add(list);
+				form.Show();
+				list.LoadData(null);
+
+				Assert.False(list.NewButtonEnabled);
+			}
 		}
 	}
 }

@@ -152,6 +152,26 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AITableEffectIsRefusedWithoutItsEffectAndSavedWithIt()
+		{
+			Transaction transaction = new Transaction();
+			PersonalAITable table = (PersonalAITable)transaction.Create(typeof(PersonalAITable));
+			table.Name = "Moods";
+			AIEffect entry = (AIEffect)transaction.Create(typeof(AIEffect));
+			entry.AITable = table;
+			entry.Value = 100;
+			table.Effects.Add(entry);
+
+			Assert.Throws<NoteException>(() => EditAndSave(transaction, entry, ControlFactory.CreateEditControl(typeof(AIEffect)), null));
+
+			entry.Effect = (Effect)transaction.Create(typeof(Effect));
+			entry.Effect.Name = "Calm";
+			EditAndSave(transaction, table, ControlFactory.CreateEditControl(typeof(PersonalAITable)), null);
+
+			Assert.Equal("Calm", Stored(table).Effects.Single().Effect.Name);
+		}
+
+		[Fact]
 		public void ValidatorsReportEmptyRequiredFields()
 		{
 			NameValueDictionary values = new NameValueDictionary();

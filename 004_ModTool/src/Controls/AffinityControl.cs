@@ -42,6 +42,16 @@ namespace ModTool.Controls
 			_spellTypeControl.Validator = new AffinityValidator();
 		}
 
+		/// <summary>
+		/// The combo box may already show the loaded type and then raises no change, so the
+		/// matching picker is shown here.
+		/// </summary>
+		protected override void LoadingData()
+		{
+			base.LoadingData();
+			_affinityTypeComboBox_SelectedIndexChanged(_affinityTypeComboBox, EventArgs.Empty);
+		}
+
 		#region Event handlers
 
 		private void _affinityTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)

@@ -67,9 +67,11 @@ namespace ModTool.Controls
 		protected override void DeletingObject(Transaction transaction, PersistEntity currentObject)
 		{
 			RumorDefaultDescription owner = (RumorDefaultDescription)transaction.Attach(BusinessLogic.RumorDefaultDescription);
-			owner.RemoveFromCollectionByTypeName(_kind, (RumorDescription)transaction.Attach(currentObject));
+			RumorDescription description = (RumorDescription)transaction.Attach(currentObject);
+			owner.RemoveFromCollectionByTypeName(_kind, description);
 			transaction.Save(owner);
-			base.DeletingObject(transaction, currentObject);
+			// The attached instance: the session already holds it, so the given copy cannot be deleted.
+			base.DeletingObject(transaction, description);
 		}
 
 		#region Component Designer generated code

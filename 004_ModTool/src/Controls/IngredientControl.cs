@@ -34,6 +34,16 @@ namespace ModTool.Controls
         }
 
         /// <summary>
+        /// The combo box may already show the loaded type and then raises no change, so the
+        /// matching picker is shown here.
+        /// </summary>
+        protected override void LoadingData()
+        {
+            base.LoadingData();
+            _ingredientTypeComboBox_SelectedIndexChanged(_ingredientTypeComboBox, System.EventArgs.Empty);
+        }
+
+        /// <summary>
         /// Shows only the picker that matches the chosen ingredient type and clears the other, so
         /// the ingredient holds either an item or an item type, never both.
         /// </summary>

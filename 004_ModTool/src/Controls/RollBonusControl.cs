@@ -139,6 +139,16 @@ namespace ModTool.Controls
             _bonusEntityControl.TreeNames = new List<string>(new string[] { "Roll Bonus" });
         }
 
+        /// <summary>
+        /// The combo box may already show the loaded type and then raises no change, so the
+        /// fields are enabled for it here.
+        /// </summary>
+        protected override void LoadingData()
+        {
+            base.LoadingData();
+            _bonusTypeComboBox_SelectedIndexChanged(_bonusTypeComboBox, EventArgs.Empty);
+        }
+
         private void _bonusTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Number uses only the value, Presence only the entity, and Numeric both. Any

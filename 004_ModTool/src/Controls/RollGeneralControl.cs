@@ -31,6 +31,9 @@ namespace ModTool.Controls
 			_initiatorSkillControl.Validator = new RollValidator( );
 
 			base.LoadingData( );
+			// A combo box already showing the loaded type raises no change, so the fields and
+			// validators are set for it here.
+			_rollTypeComboBox_SelectedIndexChanged( _rollTypeComboBox, EventArgs.Empty );
 		}
 
 		private void _rollTypeComboBox_SelectedIndexChanged( object sender, EventArgs e )
