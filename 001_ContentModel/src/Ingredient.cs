@@ -42,6 +42,15 @@ namespace ContentModel
 		}
 		#endregion
 
+		/// <summary>
+		/// The chosen item or item type, as the recipe's list shows it.
+		/// </summary>
+		protected override string GetDisplayName()
+		{
+			PersistEntity chosen = _item != null ? (PersistEntity)_item : _itemType;
+			return chosen != null ? chosen.DisplayName : base.GetDisplayName();
+		}
+
 		#region Internal
 		/// <summary>
 		/// Writes type, item, then item type; LoadFromStream reads the same order.
