@@ -109,6 +109,28 @@ namespace Tests
 		}
 
 		[Fact]
+		public void MeritCountsHoldAfterSaveAndReopen()
+		{
+			Transaction transaction = new Transaction();
+			Ability first = (Ability)transaction.Create(typeof(Ability));
+			Ability second = (Ability)transaction.Create(typeof(Ability));
+			transaction.Commit();
+			transaction = new Transaction();
+			Merit merit = (Merit)transaction.Create(typeof(Merit));
+			merit.AddToCollection("Abilities", null, transaction.Attach(first));
+			merit.Prerequisite.AddToCollection("Items", "Prerequisite", transaction.CreateNestedTransaction().Create(typeof(PrerequisiteItem)));
+			transaction.Commit();
+			transaction = new Transaction();
+			Merit stored = (Merit)transaction.Attach(DataManager.GetList(typeof(Merit)).Cast<Merit>().Single(e => e.Guid == merit.Guid));
+			stored.AddToCollection("Abilities", null, transaction.Attach(second));
+			transaction.Commit();
+			DataManager.Close();
+			DataManager.Initialize(SessionMode.Modder, OpenMode.Open, Path.Combine(_folder, "x.amo"));
+
+			Assert.Equal("2 Abilities, 1 Prerequisites", DataManager.GetList(typeof(Merit)).Cast<Merit>().Single(e => e.Guid == merit.Guid).DisplayName);
+		}
+
+		[Fact]
 		public void CalendarEffectListOffersNoNew()
 		{
 			using (Form form = new Form())
