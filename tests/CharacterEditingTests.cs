@@ -103,6 +103,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void NewFamiliarKeepsItsPrerequisiteItem()
+		{
+			Transaction transaction = new Transaction();
+			Familiar familiar = (Familiar)transaction.Create(typeof(Familiar));
+			familiar.Name = "Moth";
+			Transaction nested = transaction.CreateNestedTransaction();
+			familiar.Prerequisite.AddToCollection("Items", "Prerequisite", nested.Create(typeof(PrerequisiteItem)));
+			nested.Commit();
+
+			EditAndSave(transaction, familiar, null);
+
+			Assert.Single(Stored(familiar).Prerequisite.Items);
+		}
+
+		[Fact]
 		public void NewspaperIssueIsSavedOnItsCalendarDate()
 		{
 			DateAM date = DataManager.GetList<DateAM>()[40];

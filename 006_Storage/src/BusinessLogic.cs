@@ -88,6 +88,12 @@ namespace Storage
                     ((Student)entity).StudiesMagnitude = 25;
                 }
 
+                // Familiar is an Actor too, so its prerequisite is given here with the attributes.
+                if (entity is Familiar)
+                {
+                    ((Familiar)entity).Prerequisite = DataManager.Create<Prerequisite>();
+                }
+
                 // Adds one Attribute per AttributeType value, each starting at 1 and linked back
                 // to the actor.
                 foreach (AttributeType type in Enum.GetValues(typeof(AttributeType)))
@@ -133,10 +139,6 @@ namespace Storage
             else if (entity is Personality)
             {
                 ((Personality)entity).Prerequisite = DataManager.Create<Prerequisite>();
-            }
-            else if (entity is Familiar)
-            {
-                ((Familiar)entity).Prerequisite = DataManager.Create<Prerequisite>();
             }
             else if (entity is Investiture)
             {
