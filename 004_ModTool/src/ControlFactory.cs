@@ -122,6 +122,7 @@ namespace ModTool
                 editControlTypeHash[typeof(Skill)] = typeof(SkillControl);
                 editControlTypeHash[typeof(SkillPerk)] = typeof(SkillPerkControl);
                 editControlTypeHash[typeof(SkillLevelThreshold)] = typeof(SkillLevelThresholdControl);
+                editControlTypeHash[typeof(SkillRumorDescription)] = typeof(SkillRumorDescriptionControl);
                 editControlTypeHash[typeof(StoryActor)] = typeof(StoryActorControl);
                 editControlTypeHash[typeof(Student)] = typeof(StudentControl);
                 editControlTypeHash[typeof(StudiesAITable)] = typeof(AITableControl);
