@@ -24,8 +24,17 @@ namespace ModTool.Controls
 		/// Builds the layout; every field binds through the inherited binding manager.
 		/// </summary>
 		public RelationshipRumorDescriptionControl()
+			: this("Relationship Level:", "RumorRelationshipLevel")
 		{
-			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Builds the same layout for a description of another kind: the level's caption, and the name of its
+		/// enum, which is also the property that the level binds to.
+		/// </summary>
+		protected RelationshipRumorDescriptionControl(string levelCaption, string levelName)
+		{
+			InitializeComponent(levelCaption, levelName);
 		}
 
 		#region Component Designer generated code
@@ -39,7 +48,7 @@ namespace ModTool.Controls
 			base.Dispose(disposing);
 		}
 
-		private void InitializeComponent()
+		private void InitializeComponent(string levelCaption, string levelName)
 		{
 			this._uiTab = new Janus.Windows.UI.Tab.UITab();
 			this._generalTabPage = new Janus.Windows.UI.Tab.UITabPage();
@@ -95,15 +104,15 @@ namespace ModTool.Controls
 			this._rumorRelationshipLevelLabel.Name = "_rumorRelationshipLevelLabel";
 			this._rumorRelationshipLevelLabel.Size = new System.Drawing.Size(114, 13);
 			this._rumorRelationshipLevelLabel.TabIndex = 1;
-			this._rumorRelationshipLevelLabel.Text = "Relationship Level:";
+			this._rumorRelationshipLevelLabel.Text = levelCaption;
 			// 
 			// _rumorRelationshipLevelComboBox
 			// 
 			this._rumorRelationshipLevelComboBox.ComboStyle = Janus.Windows.EditControls.ComboStyle.DropDownList;
-			this._rumorRelationshipLevelComboBox.EnumTypeName = "RumorRelationshipLevel";
+			this._rumorRelationshipLevelComboBox.EnumTypeName = levelName;
 			this._rumorRelationshipLevelComboBox.Location = new System.Drawing.Point(135, 36);
 			this._rumorRelationshipLevelComboBox.Name = "_rumorRelationshipLevelComboBox";
-			this._bindingManager.SetProperty(this._rumorRelationshipLevelComboBox, "RumorRelationshipLevel");
+			this._bindingManager.SetProperty(this._rumorRelationshipLevelComboBox, levelName);
 			this._rumorRelationshipLevelComboBox.Size = new System.Drawing.Size(200, 20);
 			this._rumorRelationshipLevelComboBox.TabIndex = 2;
 			// 

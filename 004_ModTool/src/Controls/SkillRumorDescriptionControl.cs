@@ -1,145 +1,15 @@
 namespace ModTool.Controls
 {
 	/// <summary>
-	/// Edits a rumor description that applies to one range of skill levels: name and level on the
-	/// first tab, the rumor text on the second.
+	/// Edits a rumor description that applies to one range of skill levels, laid out as a relationship rumor
+	/// description: name and skill level on the first tab, the rumor text on the second.
 	/// </summary>
 	[System.ComponentModel.ToolboxItem(true)]
-	public class SkillRumorDescriptionControl : EditControl
+	public class SkillRumorDescriptionControl : RelationshipRumorDescriptionControl
 	{
-		#region Variables
-
-		private System.ComponentModel.IContainer components = null;
-		private Janus.Windows.UI.Tab.UITab _uiTab;
-		private Janus.Windows.UI.Tab.UITabPage _generalTabPage;
-		private Janus.Windows.UI.Tab.UITabPage _textTabPage;
-		private ModTool.Controls.HtmlEditControl _textControl;
-		private ModTool.Controls.NameControl _nameControl;
-		private ModTool.Controls.BaseComboBox _rumorSkillLevelComboBox;
-		private System.Windows.Forms.Label _rumorSkillLevelLabel;
-
-		#endregion
-
-		/// <summary>
-		/// Builds the layout; every field binds through the inherited binding manager.
-		/// </summary>
 		public SkillRumorDescriptionControl()
+			: base("Skill Level:", "RumorSkillLevel")
 		{
-			InitializeComponent();
 		}
-
-		#region Component Designer generated code
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && (components != null))
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
-		private void InitializeComponent()
-		{
-			this._uiTab = new Janus.Windows.UI.Tab.UITab();
-			this._generalTabPage = new Janus.Windows.UI.Tab.UITabPage();
-			this._textTabPage = new Janus.Windows.UI.Tab.UITabPage();
-			this._textControl = new ModTool.Controls.HtmlEditControl();
-			this._nameControl = new ModTool.Controls.NameControl();
-			this._rumorSkillLevelComboBox = new ModTool.Controls.BaseComboBox();
-			this._rumorSkillLevelLabel = new System.Windows.Forms.Label();
-			((System.ComponentModel.ISupportInitialize)(this._uiTab)).BeginInit();
-			this._uiTab.SuspendLayout();
-			this._generalTabPage.SuspendLayout();
-			this._textTabPage.SuspendLayout();
-			this.SuspendLayout();
-			// 
-			// _uiTab
-			// 
-			this._uiTab.Controls.Add(this._generalTabPage);
-			this._uiTab.Controls.Add(this._textTabPage);
-			this._uiTab.Dock = System.Windows.Forms.DockStyle.Fill;
-			this._uiTab.Location = new System.Drawing.Point(0, 0);
-			this._uiTab.Name = "_uiTab";
-			this._uiTab.Size = new System.Drawing.Size(453, 358);
-			this._uiTab.TabIndex = 0;
-			this._uiTab.TabPages.AddRange(new Janus.Windows.UI.Tab.UITabPage[] {
-				this._generalTabPage,
-				this._textTabPage});
-			// 
-			// _generalTabPage
-			// 
-			this._generalTabPage.Controls.Add(this._nameControl);
-			this._generalTabPage.Controls.Add(this._rumorSkillLevelLabel);
-			this._generalTabPage.Controls.Add(this._rumorSkillLevelComboBox);
-			this._generalTabPage.Key = "_generalTabPage";
-			this._generalTabPage.Location = new System.Drawing.Point(1, 21);
-			this._generalTabPage.Name = "_generalTabPage";
-			this._generalTabPage.Size = new System.Drawing.Size(451, 336);
-			this._generalTabPage.TabIndex = 0;
-			this._generalTabPage.Text = "General";
-			// 
-			// _nameControl
-			// 
-			this._nameControl.Location = new System.Drawing.Point(0, 0);
-			this._nameControl.Name = "_nameControl";
-			this._bindingManager.SetProperty(this._nameControl, "this");
-			this._nameControl.Size = new System.Drawing.Size(365, 36);
-			this._nameControl.TabIndex = 0;
-			this._nameControl.Validator = null;
-			// 
-			// _rumorSkillLevelLabel
-			// 
-			this._rumorSkillLevelLabel.AutoSize = true;
-			this._rumorSkillLevelLabel.Location = new System.Drawing.Point(8, 43);
-			this._rumorSkillLevelLabel.Name = "_rumorSkillLevelLabel";
-			this._rumorSkillLevelLabel.Size = new System.Drawing.Size(64, 13);
-			this._rumorSkillLevelLabel.TabIndex = 1;
-			this._rumorSkillLevelLabel.Text = "Skill Level:";
-			// 
-			// _rumorSkillLevelComboBox
-			// 
-			this._rumorSkillLevelComboBox.ComboStyle = Janus.Windows.EditControls.ComboStyle.DropDownList;
-			this._rumorSkillLevelComboBox.EnumTypeName = "RumorSkillLevel";
-			this._rumorSkillLevelComboBox.Location = new System.Drawing.Point(135, 36);
-			this._rumorSkillLevelComboBox.Name = "_rumorSkillLevelComboBox";
-			this._bindingManager.SetProperty(this._rumorSkillLevelComboBox, "RumorSkillLevel");
-			this._rumorSkillLevelComboBox.Size = new System.Drawing.Size(200, 20);
-			this._rumorSkillLevelComboBox.TabIndex = 2;
-			// 
-			// _textTabPage
-			// 
-			this._textTabPage.Controls.Add(this._textControl);
-			this._textTabPage.Key = "_textTabPage";
-			this._textTabPage.Location = new System.Drawing.Point(1, 21);
-			this._textTabPage.Name = "_textTabPage";
-			this._textTabPage.Size = new System.Drawing.Size(451, 336);
-			this._textTabPage.TabIndex = 1;
-			this._textTabPage.Text = "Text";
-			// 
-			// _textControl
-			// 
-			this._textControl.Dock = System.Windows.Forms.DockStyle.Fill;
-			this._textControl.Location = new System.Drawing.Point(0, 0);
-			this._textControl.Name = "_textControl";
-			this._bindingManager.SetProperty(this._textControl, "Text");
-			this._textControl.Size = new System.Drawing.Size(451, 336);
-			this._textControl.TabIndex = 0;
-			this._textControl.Validator = null;
-			// 
-			// SkillRumorDescriptionControl
-			// 
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-			this.Controls.Add(this._uiTab);
-			this.Name = "SkillRumorDescriptionControl";
-			this.Size = new System.Drawing.Size(453, 358);
-			((System.ComponentModel.ISupportInitialize)(this._uiTab)).EndInit();
-			this._uiTab.ResumeLayout(false);
-			this._generalTabPage.ResumeLayout(false);
-			this._textTabPage.ResumeLayout(false);
-			this.ResumeLayout(false);
-		}
-
-		#endregion
 	}
 }
