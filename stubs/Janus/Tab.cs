@@ -137,6 +137,8 @@ namespace Janus.Windows.UI.Tab
 		{
 			TabPages = new UITabPageCollection(this);
 			_strip.GripStyle = ToolStripGripStyle.Hidden;
+			// The headers take the tab control's font, not the larger tool strip font.
+			_strip.Font = Font;
 			_strip.CanOverflow = true;
 			_strip.Dock = DockStyle.Top;
 			_list.IntegralHeight = false;
@@ -282,7 +284,8 @@ namespace Janus.Windows.UI.Tab
 
 		/// <summary>
 		/// Creates every page's controls, as a tab control whose pages all exist does, so that the edit controls on
-		/// pages not yet shown are loaded too; then shows the selected page alone.
+		/// pages not yet shown are loaded too; then rebuilds the headers at the tab's own width and shows the selected
+		/// page alone.
 		/// </summary>
 		protected override void OnCreateControl()
 		{
@@ -292,7 +295,7 @@ namespace Janus.Windows.UI.Tab
 				page.Visible = true;
 				page.CreateControl();
 			}
-			ShowSelected();
+			PagesChanged();
 		}
 
 		protected override void OnLayout(LayoutEventArgs levent)
