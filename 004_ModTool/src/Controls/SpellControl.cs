@@ -95,7 +95,9 @@ namespace ModTool.Controls
 			// 
 			// _generalControl
 			// 
-			this._generalControl.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+			// Anchored to the bottom too: under Mono its fields grow with the font while its designed height stays.
+			this._generalControl.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+				| System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right);
 			this._bindingManager.SetProperty(this._generalControl, "this");
 			this._generalControl.Size = new System.Drawing.Size(938, 241);
