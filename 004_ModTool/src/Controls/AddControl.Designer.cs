@@ -66,6 +66,8 @@ namespace ModTool.Controls
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.Name = "AddControl";
+            // Under Mono the buttons are already scaled here; the list ends 3 px right of them, as designed.
+            this.Size = new System.Drawing.Size(this._buttonsGroupBox.Right + 3, 400);
             ((System.ComponentModel.ISupportInitialize)(this._buttonsGroupBox)).EndInit();
             this._buttonsGroupBox.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this._deleteButtonGroupBox)).EndInit();
