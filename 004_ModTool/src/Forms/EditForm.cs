@@ -25,8 +25,8 @@ namespace ModTool.Forms
 		}
 
 		/// <summary>
-		/// The hosted edit control. The form sizes itself to it; the caller disposes it. Null leaves
-		/// only the buttons, and OK then stores the object unchanged.
+		/// The hosted edit control. The form sizes itself to it, no wider than the screen; the caller
+		/// disposes it. Null leaves only the buttons, and OK then stores the object unchanged.
 		/// </summary>
 		[Browsable(false)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -41,7 +41,7 @@ namespace ModTool.Forms
 				if (_editControl == null)
 					return;
 
-				this.Width = _editControl.Width + (this.Width - _topGroupBox.ClientSize.Width);
+				this.Width = Math.Min(_editControl.Width + (this.Width - _topGroupBox.ClientSize.Width), Screen.FromControl(this).WorkingArea.Width);
 				this.Height = _editControl.Height + (this.Height - _topGroupBox.ClientSize.Height);
 				this.MinimumSize = Size;
 				if (!_editControl.IsSizeable)
