@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using System.Xml;
 
 using Common;
@@ -116,6 +118,60 @@ namespace Tests
 			Assert.Equal(link.Guid, saved.Exits[0].SuccessActorLinks[0].Guid);
 			Assert.Equal("Search", saved.Investigations[0].Name);
 			Assert.Equal(StoryActorType.Master, saved.Actors[0].ActorType);
+		}
+
+		private static T Find<T>(Control root) where T : Control
+		{
+			return root.Controls.OfType<T>().FirstOrDefault() ?? root.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(c => c != null);
+		}
+
+		/// <summary>
+		/// What the actor list's Add New does on OK: the actor made in a transaction nested in the
+		/// dialog's, then added to the story.
+		/// </summary>
+		private static StoryActor AddActor(Transaction transaction, Story story, string path)
+		{
+			Transaction nested = transaction.CreateNestedTransaction();
+			StoryActor actor = (StoryActor)nested.Create(typeof(StoryActor));
+			actor.ActorType = StoryActorType.Master;
+			actor.SelectionPath = path;
+			story.AddToCollection("AllActors", "Story", actor);
+			nested.Commit();
+			return actor;
+		}
+
+		[Fact]
+		public void ActorAddedAndDeletedInTheAdventureDialogIsNotSaved()
+		{
+			CreateContent("StoryTests4.amo");
+			Transaction transaction = new Transaction();
+			Adventure adventure = (Adventure)transaction.Create(typeof(Adventure));
+			adventure.Name = "Night Watch";
+			using (EditForm form = new EditForm { Transaction = transaction, EditControl = new AdventureControl() })
+			{
+				form.Show();
+				form.LoadData(adventure);
+				AddActor(transaction, adventure, "300/301");
+				StoryActor students = AddActor(transaction, adventure, "300/302");
+				StoryActorAddControl actors = Find<StoryActorAddControl>(form);
+				actors.LoadData(adventure);
+				Janus.Windows.GridEX.GridEX grid = Find<Janus.Windows.GridEX.GridEX>(actors);
+				grid.Row = grid.GetRows().Single(r => r.DataRow == students).Position;
+				Timer yes = new Timer { Interval = 200 };
+				yes.Tick += delegate
+				{
+					Form ask = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+					if (ask != null)
+						ask.DialogResult = DialogResult.Yes;
+				};
+				yes.Start();
+				actors.DeleteObject();
+				yes.Stop();
+				form.SaveData();
+			}
+
+			Adventure saved = new Transaction().Session.Get<Adventure>(adventure.Id);
+			Assert.Equal(new[] { "300/301" }, saved.Actors.Select(a => a.SelectionPath));
 		}
 
 		[Fact]

@@ -38,7 +38,9 @@ namespace ModTool.Controls
         protected override void FlushDeletedObject(Transaction transaction, PersistEntity currentObject)
         {
             transaction.Delete(currentObject);
-            transaction.Commit();
+            // A list that works in the dialog's own transaction leaves the commit to the dialog's OK.
+            if (transaction != FormTransaction)
+                transaction.Commit();
         }
 
         protected override PersistEntity AttachChangingObject(Transaction transaction, PersistEntity entity)
