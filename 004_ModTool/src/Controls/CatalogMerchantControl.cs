@@ -158,6 +158,7 @@ namespace ModTool.Controls
 			// 
 			this._itemsAddControl.AddObjectDelegate = null;
 			this._itemsAddControl.Caption = "Control Caption";
+			this._itemsAddControl.ChangeButtonVisible = false;
 			this._itemsAddControl.DataSource = null;
 			this._itemsAddControl.Dock = System.Windows.Forms.DockStyle.Fill;
 			this._itemsAddControl.Location = new System.Drawing.Point(0, 0);

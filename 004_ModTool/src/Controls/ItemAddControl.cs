@@ -82,13 +82,12 @@ namespace ModTool.Controls
         public override void NewObject()
         {
             // The new item is built in a nested transaction. It reaches the form transaction only
-            // if the dialog returns OK.
+            // if the dialog returns OK, which commits the nested transaction.
             Transaction transaction = FormTransaction.CreateNestedTransaction();
             PersistEntity persistEntity = transaction.Create(typeof(Item));
             if (FormManager.ShowAddChangeDialog(
                 transaction, "Add New", typeof(Item), persistEntity) == DialogResult.OK)
             {
-                persistEntity = FormTransaction.Attach(persistEntity);
                 AddItemInstance((Item)persistEntity);
             }
         }
