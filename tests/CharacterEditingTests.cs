@@ -193,6 +193,7 @@ namespace Tests
 		/// </summary>
 		private class ClassList : AddControl
 		{
+			public void Add(PersistEntity entity) { AddingObject(entity); }
 			public void Remove(Transaction transaction, PersistEntity entity) { DeletingObject(transaction, entity); }
 		}
 
@@ -214,6 +215,57 @@ namespace Tests
 			}
 			transaction.Commit();
 			Assert.Null(Stored(clazz).Instructor);
+		}
+
+		[Fact]
+		public void ClassAddedAndDeletedInOneInstructorDialogLeavesTheInstructor()
+		{
+			Instructor alba = Create<Instructor>(i => i.FirstName = "Alba");
+			Clazz clazz = Create<Clazz>(c => c.Name = "Runes");
+			Transaction transaction = new Transaction();
+			using (ClassList list = new ClassList { ObjectTypeName = "Clazz", PropertyName = "Clazzes", PropertyNameOfOwner = "Instructor" })
+			using (Form form = new Form())
+			{
+				form.Controls.Add(list);
+				form.Show();
+				Instructor attached = (Instructor)transaction.Attach(alba);
+				list.LoadData(attached);
+				Clazz picked = (Clazz)transaction.Attach(clazz);
+				list.Add(picked);
+				list.Remove(new Transaction(), picked);
+				transaction.Save(attached);
+			}
+			transaction.Commit();
+			Assert.Null(Stored(clazz).Instructor);
+		}
+
+		[Fact]
+		public void AddNewInTheLocationItemListMakesOneItem()
+		{
+			Transaction transaction = new Transaction();
+			Location location = (Location)transaction.Create(typeof(Location));
+			location.Name = "Cellar";
+			EditAndSave(transaction, location, control =>
+			{
+				Timer ok = new Timer { Interval = 200 };
+				EditForm seen = null;
+				ok.Tick += delegate
+				{
+					// The item dialog may first be seen while it still loads; it is filled in a tick later.
+					EditForm dialog = Application.OpenForms.OfType<EditForm>().FirstOrDefault(f => f.DataObject is Item);
+					if (dialog == null || dialog != seen)
+					{
+						seen = dialog;
+						return;
+					}
+					ok.Stop();
+					Find<NameControl>(dialog).Text = "Iron Key";
+					((Button)dialog.AcceptButton).PerformClick();
+				};
+				ok.Start();
+				Find<ItemAddControl>(control).NewObject();
+			});
+			Assert.Equal(1, new Transaction().Session.QueryOver<Item>().Where(i => i.Name == "Iron Key").RowCount());
 		}
 
 		/// <summary>

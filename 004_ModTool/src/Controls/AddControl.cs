@@ -109,7 +109,7 @@ namespace ModTool.Controls
                 _removeDelegate((PersistEntity)DataObject, currentObject);
             else
             {
-                ((PersistEntity)DataObject).RemoveFromCollection(PropertyName, currentObject, PropertyNameOfOwner, !ObjectValidator.IsNullable(ObjectType, PropertyNameOfOwner));
+                ((PersistEntity)DataObject).RemoveFromCollection(PropertyName, currentObject, PropertyNameOfOwner, !string.IsNullOrEmpty(PropertyNameOfOwner));
                 // Runs after the object has left the collection, so the transaction sees its
                 // detached state.
                 FlushDeletedObject(transaction, currentObject);
