@@ -129,6 +129,9 @@ namespace ModTool.Controls {
 					Transaction tx = Transaction;
 					PersistEntity changeEntity = AttachChangingObject(tx, CurrentPersistEntity);
 					if (FormManager.ShowAddChangeDialog(tx, "Change", this.ObjectType, changeEntity) == DialogResult.OK) {
+						// The change was made on a copy in tx; the form's copy, which the grid
+						// shows, takes it over.
+						changeEntity = AttachChangingObject(this.FormTransaction, changeEntity);
 						ChangingObject(changeEntity);
 						UpdateAfterSave(changeEntity);
 					}
