@@ -113,6 +113,17 @@ namespace Tests
 		}
 
 		[Fact]
+		public void EachCreatedContentHasItsOwnGuid_AndModIsRefusedOnAnotherContent()
+		{
+			string other = Path.Combine(_dir, "other.amo");
+			DataManager.Initialize(SessionMode.Modder, OpenMode.Create, other);
+			DataManager.Close();
+			Assert.NotEqual(SessionHolder.GetDBInfo(_oc).Guid, SessionHolder.GetDBInfo(other).Guid);
+			ArgumentException refused = Assert.Throws<ArgumentException>(() => new ModPublicator(other, _mod1));
+			Assert.Contains("Impossible to publish mod.", refused.Message);
+		}
+
+		[Fact]
 		public void MergeOfTwoModsKeepsBothChangesAndTheDeletion()
 		{
 			string destination = Path.Combine(_dir, "merged.amm");

@@ -239,6 +239,15 @@ namespace Storage
 			
 			#endregion
 
+            // A new file gets its own OFFICIAL_CONTENT row (GUID, dates, version) and empty mod tables.
+            if (openMode == OpenMode.Create)
+            {
+                using (ISession session = sessionFactory.OpenSession())
+                {
+                    InitDBTables(session);
+                }
+            }
+
             SessionFactoryInfo sessionFactoryInfo = new SessionFactoryInfo();
             sessionFactoryInfo.ConnectionString = connectionString;
             sessionFactoryInfo.SessionFactory = sessionFactory;
