@@ -85,6 +85,26 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ChildWithEmptyRequiredReferenceIsRefused()
+		{
+			Transaction transaction = new Transaction();
+			Pheme pheme = (Pheme)transaction.Create(typeof(Pheme));
+			pheme.Name = "Fire";
+			PhemeSpellType child = (PhemeSpellType)transaction.Create(typeof(PhemeSpellType));
+			pheme.AddToCollection("SpellTypes", "Pheme", child);
+
+			using (EditForm form = new EditForm())
+			{
+				form.Transaction = transaction;
+				form.EditControl = ModTool.ControlFactory.CreateEditControl(typeof(PhemeSpellType));
+				form.LoadData(child);
+				form.Show();
+				NoteException error = Assert.Throws<NoteException>(() => form.SaveData());
+				Assert.Contains("Spell Type must be not empty.", error.Message);
+			}
+		}
+
+		[Fact]
 		public void ChildListItemIsAddedAndRemoved()
 		{
 			Transaction transaction = new Transaction();
