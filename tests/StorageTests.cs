@@ -179,5 +179,26 @@ namespace Tests
 			validator.Type = RollType.Type2;
 			Assert.Equal(string.Empty, validator.Validate(values)["Skill"]);
 		}
+
+		[Fact]
+		public void Delete_TakesTheChildrenMadeInTheOwnersEditor()
+		{
+			CreateContent();
+			Transaction transaction = new Transaction();
+			Adventure adventure = (Adventure)transaction.Create(typeof(Adventure));
+			adventure.Name = "Lost Key";
+			StoryActor actor = (StoryActor)transaction.Create(typeof(StoryActor));
+			adventure.AddToCollection("Actors", "Story", actor);
+			transaction.Save(adventure);
+			transaction.Commit();
+
+			// As the tab's Delete does: the listed object, deleted through a new transaction.
+			transaction = new Transaction();
+			transaction.Delete(DataManager.GetList<Adventure>().Single(a => a.Guid == adventure.Guid));
+			transaction.Commit();
+
+			Assert.DoesNotContain(DataManager.GetList<Adventure>(), a => a.Guid == adventure.Guid);
+			Assert.DoesNotContain(DataManager.GetList<StoryActor>(), a => a.Guid == actor.Guid);
+		}
 	}
 }
