@@ -25,8 +25,6 @@ namespace ModTool.Controls
 
 		protected override void DeletingObject(Transaction transaction, PersistEntity currentObject)
 		{
-			// College.Instructors is the inverse side: only the instructor's College leaves the college.
-			((Instructor)currentObject).College = null;
 			base.DeletingObject(transaction, currentObject);
 			if (_regentControl != null && _regentControl.CurrentObject == currentObject)
 				_regentControl.CurrentObject = null;
