@@ -59,7 +59,7 @@ namespace Tests
 			}
 		}
 
-		private static T Find<T>(Control root) where T : Control
+		internal static T Find<T>(Control root) where T : Control
 		{
 			foreach (Control child in root.Controls)
 			{

@@ -120,11 +120,6 @@ namespace Tests
 			Assert.Equal(StoryActorType.Master, saved.Actors[0].ActorType);
 		}
 
-		private static T Find<T>(Control root) where T : Control
-		{
-			return root.Controls.OfType<T>().FirstOrDefault() ?? root.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(c => c != null);
-		}
-
 		/// <summary>
 		/// What the actor list's Add New does on OK: the actor made in a transaction nested in the
 		/// dialog's, then added to the story.
@@ -153,9 +148,9 @@ namespace Tests
 				form.LoadData(adventure);
 				AddActor(transaction, adventure, "300/301");
 				StoryActor students = AddActor(transaction, adventure, "300/302");
-				StoryActorAddControl actors = Find<StoryActorAddControl>(form);
+				StoryActorAddControl actors = CharacterEditingTests.Find<StoryActorAddControl>(form);
 				actors.LoadData(adventure);
-				Janus.Windows.GridEX.GridEX grid = Find<Janus.Windows.GridEX.GridEX>(actors);
+				Janus.Windows.GridEX.GridEX grid = CharacterEditingTests.Find<Janus.Windows.GridEX.GridEX>(actors);
 				grid.Row = grid.GetRows().Single(r => r.DataRow == students).Position;
 				Timer yes = new Timer { Interval = 200 };
 				yes.Tick += delegate
