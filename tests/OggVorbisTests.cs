@@ -30,21 +30,25 @@ namespace Tests
 		}
 
 		/// <summary>Returns the seconds from the first to the last loud sample (above about half the tone's
-		/// peak) of the recorded WAV, and the tone's frequency.</summary>
-		static void Measure (out double seconds, out double frequency)
+		/// peak) of the recorded WAV, the tone's frequency, and the seconds from the last sample near the peak
+		/// to the last loud one, which a fade-out stretches however late playback began.</summary>
+		static void Measure (out double seconds, out double frequency, out double fade)
 		{
 			byte[] wav = File.ReadAllBytes (_wav);
 			int pos = 12;
 			while (BitConverter.ToInt32 (wav, pos) != 0x61746164) {	// "data"
 				pos += 8 + BitConverter.ToInt32 (wav, pos + 4);
 			}
-			int first = -1, last = -1, rises = 0;
+			int first = -1, last = -1, full = -1, rises = 0;
 			bool low = false;
 			for (int i = pos + 8; i + 1 < wav.Length; i += 2) {
 				short sample = BitConverter.ToInt16 (wav, i);
 				if (Math.Abs (sample) > 10000) {
 					first = first < 0 ? i : first;
 					last = i;
+				}
+				if (Math.Abs (sample) > 20000) {
+					full = i;
 				}
 				// Each swing from below -1000 to above 1000 is one period, untouched by dither noise.
 				if (sample < -1000) {
@@ -57,6 +61,7 @@ namespace Tests
 			}
 			seconds = (last - first) / 2 / 44100.0;
 			frequency = rises / seconds;
+			fade = (last - full) / 2 / 44100.0;
 		}
 
 		[Fact]
@@ -73,13 +78,13 @@ namespace Tests
 			Assert.False (player.IsPlaying ());
 			player.Shutdown ();
 
-			double seconds, frequency;
-			Measure (out seconds, out frequency);
+			double seconds, frequency, fade;
+			Measure (out seconds, out frequency, out fade);
 			Assert.InRange (seconds, 0.9, 1.1);
 			Assert.InRange (frequency, 430, 450);
 		}
 
-		/// <summary>Plays for 300 ms, stops with the given fade-out and returns the recorded sound's length.</summary>
+		/// <summary>Plays for 300 ms, stops with the given fade-out and returns the recorded fade's length.</summary>
 		static double PlayThenStop (int fadeOutDuration)
 		{
 			VorbisPlayer player = new VorbisPlayer (_ogg);
@@ -89,22 +94,24 @@ namespace Tests
 			Assert.False (player.IsPlaying ());
 			player.Shutdown ();
 
-			double seconds, frequency;
-			Measure (out seconds, out frequency);
-			return seconds;
+			double seconds, frequency, fade;
+			Measure (out seconds, out frequency, out fade);
+			// The sound stopped before its end.
+			Assert.InRange (seconds, 0.01, 0.9);
+			return fade;
 		}
 
 		[Fact]
 		public void StopEndsPlaybackAtOnce ()
 		{
-			Assert.InRange (PlayThenStop (0), 0.2, 0.45);
+			Assert.InRange (PlayThenStop (0), 0, 0.02);
 		}
 
 		[Fact]
 		public void StopFadesOutOverTheGivenTime ()
 		{
-			// Half the peak is passed about halfway through the fade.
-			Assert.InRange (PlayThenStop (400), 0.42, 0.62);
+			// The gain falls linearly from 0.86 to 0.43 of the peak in 0.43 of the fade (172 ms).
+			Assert.InRange (PlayThenStop (400), 0.14, 0.21);
 		}
 	}
 }
