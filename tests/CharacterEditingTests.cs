@@ -177,6 +177,24 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// Shows the list in a form, loads it with the owner attached to a new transaction, runs the edit and commits.
+		/// </summary>
+		private static void EditList<T>(AddControl list, T owner, Action<Transaction, T> edit) where T : PersistEntity
+		{
+			Transaction transaction = new Transaction();
+			using (list)
+			using (Form form = new Form())
+			{
+				form.Controls.Add(list);
+				form.Show();
+				T attached = (T)transaction.Attach(owner);
+				list.LoadData(attached);
+				edit(transaction, attached);
+			}
+			transaction.Commit();
+		}
+
+		/// <summary>
 		/// Gives access to the delete step of the college's instructors list.
 		/// </summary>
 		private class InstructorList : InstructorAddControl
@@ -189,17 +207,8 @@ namespace Tests
 		{
 			College college = Create<College>(c => c.Name = "Ars");
 			Instructor bruno = Create<Instructor>(i => { i.FirstName = "Bruno"; college.AddToCollection("Instructors", "College", i); });
-			Transaction transaction = new Transaction();
-			using (InstructorList list = new InstructorList { ObjectTypeName = "Instructor", PropertyName = "Instructors", PropertyNameOfOwner = "College" })
-			using (Form form = new Form())
-			{
-				form.Controls.Add(list);
-				form.Show();
-				College attached = (College)transaction.Attach(college);
-				list.LoadData(attached);
-				list.Remove(transaction, attached.Instructors.Single());
-			}
-			transaction.Commit();
+			InstructorList list = new InstructorList { ObjectTypeName = "Instructor", PropertyName = "Instructors", PropertyNameOfOwner = "College" };
+			EditList(list, college, (transaction, attached) => list.Remove(transaction, attached.Instructors.Single()));
 			Assert.Null(Stored(bruno).College);
 		}
 
@@ -217,18 +226,12 @@ namespace Tests
 		{
 			Instructor alba = Create<Instructor>(i => i.FirstName = "Alba");
 			Clazz clazz = Create<Clazz>(c => { c.Name = "Runes"; alba.AddToCollection("Clazzes", "Instructor", c); });
-			Transaction transaction = new Transaction();
-			using (ClassList list = new ClassList { ObjectTypeName = "Clazz", PropertyName = "Clazzes", PropertyNameOfOwner = "Instructor" })
-			using (Form form = new Form())
+			ClassList list = new ClassList { ObjectTypeName = "Clazz", PropertyName = "Clazzes", PropertyNameOfOwner = "Instructor" };
+			EditList(list, alba, (transaction, attached) =>
 			{
-				form.Controls.Add(list);
-				form.Show();
-				Instructor attached = (Instructor)transaction.Attach(alba);
-				list.LoadData(attached);
 				list.Remove(transaction, attached.Clazzes.Single());
 				transaction.Save(attached);
-			}
-			transaction.Commit();
+			});
 			Assert.Null(Stored(clazz).Instructor);
 		}
 
@@ -237,20 +240,14 @@ namespace Tests
 		{
 			Instructor alba = Create<Instructor>(i => i.FirstName = "Alba");
 			Clazz clazz = Create<Clazz>(c => c.Name = "Runes");
-			Transaction transaction = new Transaction();
-			using (ClassList list = new ClassList { ObjectTypeName = "Clazz", PropertyName = "Clazzes", PropertyNameOfOwner = "Instructor" })
-			using (Form form = new Form())
+			ClassList list = new ClassList { ObjectTypeName = "Clazz", PropertyName = "Clazzes", PropertyNameOfOwner = "Instructor" };
+			EditList(list, alba, (transaction, attached) =>
 			{
-				form.Controls.Add(list);
-				form.Show();
-				Instructor attached = (Instructor)transaction.Attach(alba);
-				list.LoadData(attached);
 				Clazz picked = (Clazz)transaction.Attach(clazz);
 				list.Add(picked);
 				list.Remove(new Transaction(), picked);
 				transaction.Save(attached);
-			}
-			transaction.Commit();
+			});
 			Assert.Null(Stored(clazz).Instructor);
 		}
 
