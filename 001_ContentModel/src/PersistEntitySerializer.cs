@@ -73,8 +73,20 @@ namespace ContentModel
 		{
 			int count = ReadInt32(stream);
 			byte[] buffer = new byte[count];
-			stream.Read(buffer, 0, count);
+			ReadExact(stream, buffer, count);
 			return buffer;
+		}
+
+		/// <summary>Чтение заданного числа байт из потока в буфер.</summary>
+		private static void ReadExact(Stream stream, byte[] buffer, int count)
+		{
+			int offset = 0;
+			while (offset < count)
+			{
+				int read = stream.Read(buffer, offset, count - offset);
+				if (read <= 0) break;
+				offset += read;
+			}
 		}
 
 		/// <summary>Запись значения в поток.</summary>
@@ -93,7 +105,7 @@ namespace ContentModel
 		{
 			// The shared static buffer is filled and converted right away. The next call
 			// overwrites its contents.
-			stream.Read(_bufferInt16, 0, 2);
+			ReadExact(stream, _bufferInt16, 2);
 			return BitConverter.ToInt16(_bufferInt16, 0);
 		}
 
@@ -109,7 +121,7 @@ namespace ContentModel
 		/// <param name="stream">Поток, из которого читается значение.</param>
 		public static int ReadInt32(Stream stream)
 		{
-			stream.Read(_bufferInt32, 0, 4);
+			ReadExact(stream, _bufferInt32, 4);
 			return BitConverter.ToInt32(_bufferInt32, 0);
 		}
 
@@ -125,7 +137,7 @@ namespace ContentModel
 		/// <param name="stream">Поток, из которого читается значение.</param>
 		public static long ReadInt64(Stream stream)
 		{
-			stream.Read(_bufferInt64, 0, 8);
+			ReadExact(stream, _bufferInt64, 8);
 			return BitConverter.ToInt64(_bufferInt64, 0);
 		}
 
@@ -143,7 +155,7 @@ namespace ContentModel
 		{
 			// The shared 16-byte buffer is reused, and the Guid constructor builds the value from
 			// it.
-			stream.Read(_bufferGuid, 0, 16);
+			ReadExact(stream, _bufferGuid, 16);
 			return new Guid(_bufferGuid);
 		}
 
@@ -198,7 +210,7 @@ namespace ContentModel
 			if (count > 0)
 			{
 				byte[] buffer = new byte[count];
-				stream.Read(buffer, 0, count);
+				ReadExact(stream, buffer, count);
 				return Encoding.UTF8.GetString(buffer);
 			}
 			return string.Empty;
@@ -251,7 +263,7 @@ namespace ContentModel
 		/// <param name="stream">Поток, из которого читается значение.</param>
 		public static T ReadPersistEntity<T>(Stream stream) where T : PersistEntity
 		{
-			stream.Read(_bufferGuid, 0, 16);
+			ReadExact(stream, _bufferGuid, 16);
 			// The Guid is resolved through PersistentRepository.GetObject and cast to T. The
 			// result depends on what the repository returns for that Guid.
 			return (T)PersistentRepository.GetObject(new Guid(_bufferGuid));
@@ -342,8 +354,8 @@ namespace ContentModel
 			{
 				key = ReadPersistEntity<T>(stream);
 				list = ReadPersistEntityList<V>(stream);
-				// Unlike ReadDictionary, there is no null check on the key here.
-				dictionary[key] = list;
+				// As in ReadDictionary, a pair whose key resolves to null is dropped.
+				if (key != null) dictionary[key] = list;
 			}
 		}
 
@@ -372,7 +384,8 @@ namespace ContentModel
 				key = ReadPersistEntity<T>(stream);
 				// The key and its Int32 value are read in the same order WriteDictionary wrote
 				// them.
-				dictionary[key] = ReadInt32(stream);
+				int value = ReadInt32(stream);
+				if (key != null) dictionary[key] = value;
 			}
 		}
 
