@@ -49,7 +49,7 @@ namespace Common
 			{
 				foreach (PackagePart part in zip.GetParts())
 				{
-					string path = part.Uri.OriginalString;
+					string path = Uri.UnescapeDataString(part.Uri.OriginalString);
 
 					// Part URIs start with a slash, which would make Path.Combine treat them as
 					// rooted.
@@ -76,7 +76,7 @@ namespace Common
 			{
 				foreach (PackagePart part in zip.GetParts())
 				{
-					string path = part.Uri.OriginalString;
+					string path = Uri.UnescapeDataString(part.Uri.OriginalString);
 
 					if (path.StartsWith("/Resources"))
 					{
@@ -102,7 +102,7 @@ namespace Common
 			{
 				foreach (PackagePart part in zip.GetParts())
 				{
-					string path = part.Uri.OriginalString;
+					string path = Uri.UnescapeDataString(part.Uri.OriginalString);
 
 					if (!path.StartsWith("/Resources"))
 					{
