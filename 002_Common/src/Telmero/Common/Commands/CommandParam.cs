@@ -51,12 +51,12 @@ namespace Telmero.Common.Commands
 		public string Identity { get; set; }
 
 		/// <summary>
-		/// Throws NullReferenceException until SetValue has been called once, because the
+		/// Returns false until SetValue has been called once, because the
 		/// dictionary is created lazily there.
 		/// </summary>
 		public bool ContainValue(string key)
 		{
-			return _values.ContainsKey(key);
+			return _values != null && _values.ContainsKey(key);
 		}
 
 		public void SetValue(string key, object value)
