@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -89,6 +90,26 @@ namespace Tests
 			Effect stored = DataManager.GetList(typeof(Effect)).Cast<Effect>().Single(e => e.Name == "Burn");
 			Assert.Equal(control.DataObject.EffectType, stored.EffectType);
 			Assert.Equal("0/1", stored.Subject.SelectionPath);
+		}
+
+		[Fact]
+		public void TreeDialogRefusesACategoryAndTakesAnEntryOfIt()
+		{
+			using (TreeForm form = new TreeForm())
+			{
+				form.Transaction = new Transaction();
+				form.SelectionTreeNames = new List<string> { "Character" };
+				form.LoadData(null);
+				form.Show();
+				TreeControl control = Find<TreeControl>(form, "_treeControl");
+				SelectionTreeView view = CharacterEditingTests.Find<SelectionTreeView>(form);
+
+				view.SelectedNode = view.Nodes.Cast<TreeNode>().Single(n => n.Text == "Students");
+				Assert.Throws<NoteException>(() => control.SaveData());
+				view.SelectedNode = view.Nodes[0];
+				control.SaveData();
+				Assert.Equal("300/301", control.DataObject.SelectionPath);
+			}
 		}
 
 		[Fact]

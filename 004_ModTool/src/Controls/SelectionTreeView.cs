@@ -124,6 +124,8 @@ namespace ModTool.Controls
         {
             if (this.SelectedNode == null)
                 return "A node is not selected.";
+            if (!Validate())
+                return "The selected node cannot be chosen.";
             return string.Empty;
         }
 
@@ -180,9 +182,9 @@ namespace ModTool.Controls
                         {
                             if (node.SelectionNode.Id == items[i].Node.Id)
                             {
-                                setNode = node;
                                 if (items[i].Entity == null)
                                 {
+                                    setNode = node;
                                     // Expanding fires OnBeforeExpand, which fills in lazily built
                                     // children. Without this, node.Nodes could still hold only the
                                     // placeholder, and the next path step would match nothing.
@@ -338,6 +340,7 @@ namespace ModTool.Controls
                             listNode.Condition);
                     }
                     
+                    int firstNew = treeNode.Nodes.Count;
                     if (list != null)
                     {
                         foreach (PersistEntity value in list)
@@ -352,10 +355,11 @@ namespace ModTool.Controls
                     }
                     
                     // Children of every valued node under treeNode are built eagerly here. This
-                    // loop also visits any nodes treeNode already held before the list values were
+                    // loop skips any nodes treeNode already held before the list values were
                     // added.
-                    foreach (SelectionTreeNode node in treeNode.Nodes)
+                    for (int i = firstNew; i < treeNode.Nodes.Count; i++)
                     {
+                        SelectionTreeNode node = (SelectionTreeNode)treeNode.Nodes[i];
                         foreach (SelectionNode childNode in node.SelectionNode.ChildNodes)
                         {
                             this.CreateChildNodes(childNode, node);
