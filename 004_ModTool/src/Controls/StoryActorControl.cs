@@ -210,9 +210,14 @@ namespace ModTool.Controls
 				_actor.ActorType = StoryActorType.Slave;
 				// Moving this actor to a different master deletes this actor's own slaves.
 				if (_actor.Parent != _slaveStoryActorControl.MasterActor)
+				{
 					ClearSlaves();
+					if (_actor.Parent != null)
+						_actor.Parent.Slaves.Remove(_actor);
+				}
 				_actor.Parent = _slaveStoryActorControl.MasterActor;
-				_slaveStoryActorControl.MasterActor.Slaves.Add(_actor);
+				if (!_slaveStoryActorControl.MasterActor.Slaves.Contains(_actor))
+					_slaveStoryActorControl.MasterActor.Slaves.Add(_actor);
 				SlaveStoryActorControl.TreeNodeDescr selectedNode = 
 					(SlaveStoryActorControl.TreeNodeDescr)_slaveStoryActorControl.SelectedNode;
 				if(selectedNode != null)
