@@ -320,7 +320,9 @@ namespace ModTool.Forms
 			_mainTab.Visible = true;
 			UpdateTitle();
 
+			UnsubscribeFromCurrentListControl();
 			ReloadData();
+			SubscribeToCurrentListControl();
 			UpdateListButtons();
 		}
 
