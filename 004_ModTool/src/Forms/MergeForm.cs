@@ -175,7 +175,7 @@ namespace ModTool.Forms
             _removeModButton.Enabled = rowCount > 0;
             _moveModUpButton.Enabled = currentRow > 0;
             // With no rows Row is negative, so the extra rowCount check keeps Move Down disabled.
-            _moveDownModButton.Enabled = (currentRow < rowCount - 1) && rowCount > 0;
+            _moveDownModButton.Enabled = (currentRow >= 0) && (currentRow < rowCount - 1) && rowCount > 0;
         }
 
         /// <summary>
