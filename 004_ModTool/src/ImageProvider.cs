@@ -91,10 +91,11 @@ namespace ModTool
             }
 
             // Saves in the image's own RawFormat, so the bytes keep the original encoding rather
-            // than being converted to another format.
+            // than being converted to another format. In-memory bitmaps have no encoder and are
+            // saved as PNG.
             using (MemoryStream memoryStream = new MemoryStream())
             {
-                image.Save(memoryStream, image.RawFormat);
+                image.Save(memoryStream, image.RawFormat.Guid == ImageFormat.MemoryBmp.Guid ? ImageFormat.Png : image.RawFormat);
 
                 return memoryStream.ToArray();
             }
@@ -257,10 +258,9 @@ namespace ModTool
                 return null;
             }
 
-            using (MemoryStream memoryStream = new MemoryStream(content))
-            {
-                return Image.FromStream(memoryStream);
-            }
+            // The stream stays open for the lifetime of the image, as GDI+ requires.
+            MemoryStream memoryStream = new MemoryStream(content);
+            return Image.FromStream(memoryStream);
         }
 
         #endregion Methods
