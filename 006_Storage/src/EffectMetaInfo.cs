@@ -185,8 +185,7 @@ namespace Storage
 
 		/// <summary>
 		/// Matches the tree key of the first path item against the subject section's tree names. An
-		/// empty result means no match or an empty path. This reads the backing fields directly, so
-		/// it throws NullReferenceException if no subject or target section was parsed.
+		/// empty result means no match or an empty path.
 		/// </summary>
 		public List<string> GetTargetTreeNames( IList<SelectionTreeHelper.PathItem> items )
 		{
@@ -194,7 +193,7 @@ namespace Storage
 			{
 				string currentTreeName = items[0].Node.SelectionTree.Key;
 				TreeElement currentTreeElement = null;
-				foreach( TreeElement element in _subjectSection.TreeNames )
+				foreach( TreeElement element in this.SubjectSection.TreeNames )
 				{
 					if( element.Name == currentTreeName )
 					{
@@ -205,7 +204,7 @@ namespace Storage
 
 				if( currentTreeElement != null )
 				{
-					return _targetSection.GetTreeNamesByGroupId( this.FindGroupId( currentTreeElement, items ) );
+					return this.TargetSection.GetTreeNamesByGroupId( this.FindGroupId( currentTreeElement, items ) );
 				}
 			}
 
