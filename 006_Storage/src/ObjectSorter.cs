@@ -83,9 +83,10 @@ namespace Storage
 				newObjectHash[item.Guid] = item;
 
 			ArrayList result = new ArrayList();
+			Hashtable resultCheck = new Hashtable();
 
 			foreach( PersistEntity item in objectList )
-				AddNewObject( targetSession, item, newObjectHash, result, new Hashtable(), new Hashtable() );
+				AddNewObject( targetSession, item, newObjectHash, result, resultCheck, new Hashtable() );
 
 			return result;
 		}
