@@ -14,7 +14,7 @@ namespace Storage
 		{
 			// A missing resource gives a null stream, which makes Load throw. A failure here makes
 			// the type throw TypeInitializationException on every later use.
-			Stream stream = Assembly.GetCallingAssembly().GetManifestResourceStream(
+			Stream stream = typeof(PrerequisitesMetaInfoProvider).Assembly.GetManifestResourceStream(
 				"Storage.PrerequisiteMetaInfo.PrerequisitesMeta.info.xml");
 
 			XmlDocument doc = new XmlDocument();
