@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using ContentModel;
@@ -22,6 +23,19 @@ namespace Storage.Publish
                 EntityList = entityList;
                 AutoResetEvent = autoResetEvent;
                 Stream = stream;
+            }
+        }
+
+        private sealed class StringArrayBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                if (typeName == typeof(string[]).FullName || typeName == typeof(string).FullName)
+                {
+                    return Type.GetType(typeName);
+                }
+
+                throw new SerializationException("Unexpected type: " + typeName);
             }
         }
 
@@ -524,7 +538,7 @@ namespace Storage.Publish
                 foreach (string key in deletedObjects.Keys)
                 {
                     string strPath = Path.Combine(destinationLargeObjectFolder, key);
-                    if (File.Exists(strPath))
+                    if (key == Path.GetFileName(key) && File.Exists(strPath))
                     {
                         File.Delete(strPath);
                     }
@@ -591,7 +605,14 @@ namespace Storage.Publish
 
         private static Dictionary<string, string> GetDeletedObjects(string modFolder)
         {
-            object deletedObjects = Deserialize(Path.Combine(modFolder, ModPublicator.DeletedFileName));
+            object deletedObjects;
+            using (FileStream stream = new FileStream(Path.Combine(modFolder, ModPublicator.DeletedFileName),
+                FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                BinaryFormatter b = new BinaryFormatter();
+                b.Binder = new StringArrayBinder();
+                deletedObjects = b.Deserialize(stream);
+            }
 
             if (deletedObjects is string[] && ((string[])deletedObjects).Length > 0)
             {
