@@ -108,8 +108,8 @@ namespace Storage
 
 		public QueryCondition Clone()
 		{
-			// The copy leaves TypeFullName null even for Type conditions.
-			return new QueryCondition(){ _propertyName = _propertyName, _conditionType = _conditionType, _value = _value};
+			// The copy carries TypeFullName over from the original.
+			return new QueryCondition(){ _propertyName = _propertyName, _conditionType = _conditionType, _value = _value, _typeFullName = _typeFullName};
 		}
 	}
 
