@@ -110,8 +110,8 @@ namespace Storage
 		}
 
 		/// <summary>
-		/// DisplayProperty is not copied, so the copy keeps the default "DisplayName". A null
-		/// condition is also left unset, not copied as null.
+		/// DisplayProperty is copied along with the other fields. A null
+		/// condition is left unset, not copied as null.
 		/// </summary>
 		protected override void CopyFields(SelectionNode newNode)
 		{
@@ -120,6 +120,7 @@ namespace Storage
 			((SelectionListNode)newNode).Property = this.Property;
 			((SelectionListNode)newNode).Entity = this.Entity;
 			((SelectionListNode)newNode).ListType = this.ListType;
+			((SelectionListNode)newNode).DisplayProperty = this.DisplayProperty;
 
 			if (_condition != null)
 			{
