@@ -112,6 +112,26 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Transaction_NewEntityDeletedInTwoNestedTransactionsDropsOnlyItself()
+		{
+			CreateContent();
+			Transaction transaction = new Transaction();
+			Skill dropped = (Skill)transaction.Create(typeof(Skill));
+			dropped.Name = "Juggling";
+			Skill kept = (Skill)transaction.Create(typeof(Skill));
+			kept.Name = "Riding";
+			for (int i = 0; i < 2; i++)
+			{
+				Transaction nested = transaction.CreateNestedTransaction();
+				nested.Delete(dropped);
+				nested.Commit();
+			}
+			transaction.Commit();
+
+			Assert.Equal(new[] { "Riding" }, DataManager.GetList<Skill>().Where(s => s.Guid == kept.Guid || s.Guid == dropped.Guid).Select(s => s.Name));
+		}
+
+		[Fact]
 		public void CreateMod_HasModInfo_AndRecordsDeletions()
 		{
 			string baseFile = CreateContent();

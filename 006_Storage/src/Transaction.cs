@@ -240,6 +240,7 @@ namespace Storage
 			for (int objectIndex = objectList.Count - 1; objectIndex >= 0; objectIndex--)
 			{
 				PersistEntity entity = objectList[objectIndex];
+				bool objectRemoved = false;
 				// For each object, a delete is cancelled only when the same Guid is also in the
 				// new list.
 				for (int deletedObjectIndex = deletedObjectList.Count - 1; deletedObjectIndex >= 0; deletedObjectIndex--)
@@ -250,9 +251,11 @@ namespace Storage
 						if (newEntity.Guid == deletedEntity.Guid && newEntity.Guid == entity.Guid)
 						{
 							deletedObjectList.RemoveAt(deletedObjectIndex);
-							objectList.RemoveAt(objectIndex);
-							// Leaves the new-list scan only; the delete scan continues with the
-							// same objectIndex, already removed.
+							if (!objectRemoved)
+								objectList.RemoveAt(objectIndex);
+							objectRemoved = true;
+							// Leaves the new-list scan only; the delete scan continues so further
+							// deletes of the same Guid are dropped too.
 							break;
 						}
 					}
