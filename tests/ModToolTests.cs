@@ -93,7 +93,7 @@ namespace Tests
 		[Fact]
 		public void EverySourceFileOfModToolIsInTheBuild()
 		{
-			string source = Path.Combine(FindRoot(), "004_ModTool", "src");
+			string source = Path.Combine(FindRoot(), "ModTool", "src");
 			string[] compiled = typeof(MainForm).Assembly.GetTypes().Select(t => t.Name).ToArray();
 			string[] missing = Directory.GetFiles(source, "*.cs", SearchOption.AllDirectories)
 				.SelectMany(f => Regex.Matches(File.ReadAllText(f), @"^[\w\s]*\b(?:class|enum|struct|interface|delegate \w+)\s+(\w+)", RegexOptions.Multiline).Cast<Match>()

@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// Occurrences of RecurrencePattern (003_JanusWindowsSchedule) per recurrence type and end mode.
+	/// Occurrences of RecurrencePattern (Janus.Windows.Schedule) per recurrence type and end mode.
 	/// </summary>
 	public class ScheduleTests
 	{

@@ -1,7 +1,7 @@
 -- Schema of an empty Official Content database (schema version 0.63), Firebird 3, dialect 3.
 -- Storage.csproj runs this with isql-fb after its own CREATE DATABASE line and embeds the gzipped
 -- file as Storage.DB.TELMERO.GZ, the template that OpenMode.Create unpacks. The tables match the
--- NHibernate mappings in 001_ContentModel/Mappings/ContentModel.hbm.xml: PERSIST_ENTITY is the root
+-- NHibernate mappings in ContentModel/Mappings/ContentModel.hbm.xml: PERSIST_ENTITY is the root
 -- table, every mapped class has a table joined on ID, bags without a back-reference have link tables.
 -- SessionHolder.InitDBTables then gives each new file its own OFFICIAL_CONTENT row and empty MOD tables, and adds the
 -- foreign keys of the unmapped ENTITYREF_ID columns.
