@@ -3,28 +3,28 @@ namespace Common.Collections
     ///<summary>
     ///Узел Красно-Чёрного дерева.
     ///</summary>
-    public class RedBlackNode<V, T>
+    public class RedBlackNode<TKey, TValue>
     {
         /// <summary>
         /// Key, value and links are all freely settable; the tree keeps ordering, colors and parent
         /// links consistent itself.
         /// </summary>
-        private V _key;
-        private T _value;
+        private TKey _key;
+        private TValue _value;
         private RedBlackNodeColor _color;
-        private RedBlackNode<V, T> _parent;
+        private RedBlackNode<TKey, TValue> _parent;
         /// <summary>
         /// In a tree, a missing child points to the shared sentinel node rather than null; only the
         /// root's parent is null.
         /// </summary>
-        private RedBlackNode<V, T> _left;
-        private RedBlackNode<V, T> _right;
+        private RedBlackNode<TKey, TValue> _left;
+        private RedBlackNode<TKey, TValue> _right;
 
         ///<summary>
         ///Конструктор.
         ///</summary>
         public RedBlackNode()
-            : this(default(V), default(T))
+            : this(default(TKey), default(TValue))
         {
         }
 
@@ -33,7 +33,7 @@ namespace Common.Collections
         ///</summary>
         ///<param name="key">Ключ узла.</param>
         ///<param name="value">Значение, ассоциированное с узлом.</param>
-        public RedBlackNode(V key, T value)
+        public RedBlackNode(TKey key, TValue value)
         {
             // New nodes start red, which insertion into the tree relies on; the tree's sentinel is
             // recolored black after creation.
@@ -45,7 +45,7 @@ namespace Common.Collections
         ///<summary>
         ///Ключ.
         ///</summary>
-        public V Key
+        public TKey Key
         {
             get { return _key; }
             set { _key = value; }
@@ -54,7 +54,7 @@ namespace Common.Collections
         ///<summary>
         ///Значение.
         ///</summary>
-        public T Value
+        public TValue Value
         {
             get { return _value; }
             set { _value = value; }
@@ -63,7 +63,7 @@ namespace Common.Collections
         ///<summary>
         ///Указатель на родительский элемент.
         ///</summary>
-        public RedBlackNode<V, T> Parent
+        public RedBlackNode<TKey, TValue> Parent
         {
             get { return _parent; }
             set { _parent = value; }
@@ -72,7 +72,7 @@ namespace Common.Collections
         ///<summary>
         ///Указатель на левый потомок будучи RedBlackNode.
         ///</summary>
-        public RedBlackNode<V, T> Left
+        public RedBlackNode<TKey, TValue> Left
         {
             get { return _left; }
             set { _left = value; }
@@ -81,7 +81,7 @@ namespace Common.Collections
         ///<summary>
         ///Указатель на правый потомок будучи RedBlackNode.
         ///</summary>
-        public RedBlackNode<V, T> Right
+        public RedBlackNode<TKey, TValue> Right
         {
             get { return _right; }
             set { _right = value; }

@@ -6,11 +6,11 @@ namespace Common.Collections
 	///<summary>
 	///Реализация Красно-Чёрного дерева.
 	///</summary>
-    public class RedBlackTree<V, T>
+    public class RedBlackTree<TKey, TValue>
     {
-        private IComparer<V> _comparer;
-        private RedBlackNode<V, T> _root;
-        private RedBlackNode<V, T> _sentinelNode;
+        private IComparer<TKey> _comparer;
+        private RedBlackNode<TKey, TValue> _root;
+        private RedBlackNode<TKey, TValue> _sentinelNode;
         private long _count;
 
         public RedBlackTree()
@@ -18,16 +18,16 @@ namespace Common.Collections
         {
         }
 
-        public RedBlackTree(IComparer<V> comparer)
+        public RedBlackTree(IComparer<TKey> comparer)
         {
             if (comparer == null)
-                _comparer = Comparer<V>.Default;
+                _comparer = Comparer<TKey>.Default;
             else
                 _comparer = comparer;
 
             // One shared black sentinel stands for every leaf, so color checks on missing children
             // need no null test.
-            _sentinelNode = new RedBlackNode<V, T>();
+            _sentinelNode = new RedBlackNode<TKey, TValue>();
             _sentinelNode.Color = RedBlackNodeColor.Black;
             // An empty tree is represented by the root being the sentinel.
             _root = _sentinelNode;
@@ -45,7 +45,7 @@ namespace Common.Collections
         ///<summary>
         ///Ищет значение по ключу.
         ///</summary>
-        public T this[V key]
+        public TValue this[TKey key]
         {
             get
             {
@@ -59,14 +59,14 @@ namespace Common.Collections
         ///</summary>
         ///<param name="key">Ключ.</param>
         ///<param name="value">Значение.</param>
-        public void Insert(V key, T value)
+        public void Insert(TKey key, TValue value)
         {
             // Only a null reference is rejected here; a value-type key never is.
             if (key == null)
                 throw new ArgumentNullException("");
 
-            RedBlackNode<V, T> child = new RedBlackNode<V, T>(key, value);
-            RedBlackNode<V, T> currentNode = _root;
+            RedBlackNode<TKey, TValue> child = new RedBlackNode<TKey, TValue>(key, value);
+            RedBlackNode<TKey, TValue> currentNode = _root;
             int result = 0;
 
             while (currentNode != _sentinelNode)
@@ -113,12 +113,12 @@ namespace Common.Collections
         ///Удаление элемента.
         ///</summary>
         ///<param name="key">Ключ.</param>
-        public void Remove(V key)
+        public void Remove(TKey key)
         {
             if (key == null)
                 throw new ArgumentNullException("key is null");
 
-            RedBlackNode<V, T> removed = Find(key);
+            RedBlackNode<TKey, TValue> removed = Find(key);
 
             // Removing a missing key does nothing and leaves the count unchanged.
             if (removed == null)
@@ -132,7 +132,7 @@ namespace Common.Collections
         ///Проверяет наличия ключа.
         ///</summary>
         ///<param name="key">Ключ.</param>
-        public bool ContainsKey(V key)
+        public bool ContainsKey(TKey key)
         {
             if (Find(key) != null)
                 return true;
@@ -143,12 +143,12 @@ namespace Common.Collections
         /// <summary>
         /// Returns null for a null key or a missing key, never the sentinel.
         /// </summary>
-        private RedBlackNode<V, T> Find(V key)
+        private RedBlackNode<TKey, TValue> Find(TKey key)
         {
             if (key == null)
                 return null;
 
-            RedBlackNode<V, T> currentNode = _root;
+            RedBlackNode<TKey, TValue> currentNode = _root;
 
             while (currentNode != _sentinelNode)
             {
@@ -169,9 +169,9 @@ namespace Common.Collections
             return currentNode;
         }
 
-        private void RebalanceAfterInsert(RedBlackNode<V, T> node)
+        private void RebalanceAfterInsert(RedBlackNode<TKey, TValue> node)
         {
-            RedBlackNode<V, T> uncle; //brother parents
+            RedBlackNode<TKey, TValue> uncle; //brother parents
 
             // Runs while a red node has a red parent; the parent, being red, cannot be the root,
             // so a grandparent exists.
@@ -231,9 +231,9 @@ namespace Common.Collections
             _root.Color = RedBlackNodeColor.Black;
         }
 
-        private void RotateLeft(RedBlackNode<V, T> node)
+        private void RotateLeft(RedBlackNode<TKey, TValue> node)
         {
-            RedBlackNode<V, T> child = node.Right;
+            RedBlackNode<TKey, TValue> child = node.Right;
 
             node.Right = child.Left;
 
@@ -264,9 +264,9 @@ namespace Common.Collections
                 node.Parent = child;
         }
 
-        private void RotateRight(RedBlackNode<V, T> node)
+        private void RotateRight(RedBlackNode<TKey, TValue> node)
         {
-            RedBlackNode<V, T> child = node.Left;
+            RedBlackNode<TKey, TValue> child = node.Left;
 
             node.Left = child.Right;
 
@@ -294,10 +294,10 @@ namespace Common.Collections
                 node.Parent = child;
         }
 
-        private void Delete(RedBlackNode<V, T> node)
+        private void Delete(RedBlackNode<TKey, TValue> node)
         {
-            RedBlackNode<V, T> child = new RedBlackNode<V, T>();
-            RedBlackNode<V, T> curNode;
+            RedBlackNode<TKey, TValue> child = new RedBlackNode<TKey, TValue>();
+            RedBlackNode<TKey, TValue> curNode;
 
             // A node with at most one real child is unlinked itself; otherwise its in-order
             // successor, the leftmost node of the right subtree, is unlinked instead.
@@ -345,9 +345,9 @@ namespace Common.Collections
                 RestoreAfterDelete(child);
         }
 
-        private void RestoreAfterDelete(RedBlackNode<V, T> node)
+        private void RestoreAfterDelete(RedBlackNode<TKey, TValue> node)
         {
-            RedBlackNode<V, T> child;
+            RedBlackNode<TKey, TValue> sibling;
 
             // The node carries an extra black; the loop pushes it up or removes it by rotation,
             // and ends at the root or at a red node.
@@ -355,33 +355,33 @@ namespace Common.Collections
             {
                 if (node == node.Parent.Left)
                 {
-                    child = node.Parent.Right;
-                    if (child.Color == RedBlackNodeColor.Red)
+                    sibling = node.Parent.Right;
+                    if (sibling.Color == RedBlackNodeColor.Red)
                     {
-                        child.Color = RedBlackNodeColor.Black;
+                        sibling.Color = RedBlackNodeColor.Black;
                         node.Parent.Color = RedBlackNodeColor.Red;
                         RotateLeft(node.Parent);
-                        child = node.Parent.Right;
+                        sibling = node.Parent.Right;
                     }
-                    if (child.Left.Color == RedBlackNodeColor.Black && child.Right.Color == RedBlackNodeColor.Black)
+                    if (sibling.Left.Color == RedBlackNodeColor.Black && sibling.Right.Color == RedBlackNodeColor.Black)
                     {
-                        child.Color = RedBlackNodeColor.Red;
+                        sibling.Color = RedBlackNodeColor.Red;
                         node = node.Parent;
                         continue;
                     }
 
                     else
                     {
-                        if (child.Right.Color == RedBlackNodeColor.Black)
+                        if (sibling.Right.Color == RedBlackNodeColor.Black)
                         {
-                            child.Left.Color = RedBlackNodeColor.Black;
-                            child.Color = RedBlackNodeColor.Red;
-                            RotateRight(child);
-                            child = node.Parent.Right;
+                            sibling.Left.Color = RedBlackNodeColor.Black;
+                            sibling.Color = RedBlackNodeColor.Red;
+                            RotateRight(sibling);
+                            sibling = node.Parent.Right;
                         }
-                        child.Color = node.Parent.Color;
+                        sibling.Color = node.Parent.Color;
                         node.Parent.Color = RedBlackNodeColor.Black;
-                        child.Right.Color = RedBlackNodeColor.Black;
+                        sibling.Right.Color = RedBlackNodeColor.Black;
                         RotateLeft(node.Parent);
                         // Setting node to the root ends the loop after the terminal rotation.
                         node = _root;
@@ -389,32 +389,32 @@ namespace Common.Collections
                 }
                 else
                 {
-                    child = node.Parent.Left;
-                    if (child.Color == RedBlackNodeColor.Red)
+                    sibling = node.Parent.Left;
+                    if (sibling.Color == RedBlackNodeColor.Red)
                     {
-                        child.Color = RedBlackNodeColor.Black;
+                        sibling.Color = RedBlackNodeColor.Black;
                         node.Parent.Color = RedBlackNodeColor.Red;
                         RotateRight(node.Parent);
-                        child = node.Parent.Left;
+                        sibling = node.Parent.Left;
                     }
-                    if (child.Right.Color == RedBlackNodeColor.Black && child.Left.Color == RedBlackNodeColor.Black)
+                    if (sibling.Right.Color == RedBlackNodeColor.Black && sibling.Left.Color == RedBlackNodeColor.Black)
                     {
-                        child.Color = RedBlackNodeColor.Red;
+                        sibling.Color = RedBlackNodeColor.Red;
                         node = node.Parent;
                         continue;
                     }
                     else
                     {
-                        if (child.Left.Color == RedBlackNodeColor.Black)
+                        if (sibling.Left.Color == RedBlackNodeColor.Black)
                         {
-                            child.Right.Color = RedBlackNodeColor.Black;
-                            child.Color = RedBlackNodeColor.Red;
-                            RotateLeft(child);
-                            child = node.Parent.Left;
+                            sibling.Right.Color = RedBlackNodeColor.Black;
+                            sibling.Color = RedBlackNodeColor.Red;
+                            RotateLeft(sibling);
+                            sibling = node.Parent.Left;
                         }
-                        child.Color = node.Parent.Color;
+                        sibling.Color = node.Parent.Color;
                         node.Parent.Color = RedBlackNodeColor.Black;
-                        child.Left.Color = RedBlackNodeColor.Black;
+                        sibling.Left.Color = RedBlackNodeColor.Black;
                         RotateRight(node.Parent);
                         node = _root;
                     }
