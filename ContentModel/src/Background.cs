@@ -20,7 +20,7 @@ namespace ContentModel
 			{
 				// Reports the Ability type name, so a Background is handled under the Ability name
 				// wherever ActionObjectType is used.
-				return typeof(Ability).Name.ToString();
+				return typeof(Ability).Name;
 			}
 		}
 		

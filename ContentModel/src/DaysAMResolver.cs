@@ -11,7 +11,7 @@ namespace ContentModel
 		public static string GetName(DaysAM day)
 		{
 			// Also catches 0, which has no DaysAM member and so shows as "0".
-			if ((byte)day <= 28)
+			if (day <= DaysAM._28)
 			{
 				return ((byte)day).ToString();
 			}

@@ -60,11 +60,11 @@ namespace ContentModel
                 if (changed.TryGetValue(key, out stringValue))
                     return stringValue;
 
-                long longValue;
-                if (index.TryGetValue(key, out longValue))
+                long offset;
+                if (index.TryGetValue(key, out offset))
                 {
                     // The index holds the byte offset where each value was serialized.
-                    contentStream.Seek(longValue, SeekOrigin.Begin);
+                    contentStream.Seek(offset, SeekOrigin.Begin);
                     return bf.Deserialize(contentStream) as string;
                 }
                 // Unknown keys return null rather than throwing.

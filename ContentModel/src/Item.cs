@@ -411,7 +411,7 @@ namespace ContentModel
 			if(_illegal)
 				flags |= 128;
 
-			PersistEntitySerializer.WriteByte ((byte)flags , stream); 
+			PersistEntitySerializer.WriteByte (flags , stream); 
 
 			PersistEntitySerializer.WritePersistEntityList(_affinities, stream);
 

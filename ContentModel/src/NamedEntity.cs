@@ -30,12 +30,12 @@ namespace ContentModel
         #region ILoader Members
 
         /// <summary>
-        /// The double cast compiles for any dest, but it throws if dest is not a NamedEntity.
+        /// The cast throws if dest is not a NamedEntity.
         /// </summary>
         protected override void Clone(PersistEntity dest)
         {
             base.Clone(dest);
-            ((NamedEntity)(object)dest).Name = Name;
+            ((NamedEntity)dest).Name = Name;
         }
 
         public override void SaveToStream(System.IO.Stream stream)

@@ -47,22 +47,22 @@ namespace ContentModel
         {
             if (obj is SelectionItem)
             {
-                SelectionItem objType = (SelectionItem)obj;
-                if (objType._path.Count != this._path.Count ||
-                    objType._guids.Count != this._guids.Count)
+                SelectionItem other = (SelectionItem)obj;
+                if (other._path.Count != this._path.Count ||
+                    other._guids.Count != this._guids.Count)
                 {
                     return false;
                 }
                 for (int i = 0; i < _guids.Count; i++)
                 {
-                    if (_guids[i] != objType._guids[i])
+                    if (_guids[i] != other._guids[i])
                     {
                         return false;
                     }
                 }
                 for (int i = 0; i < _path.Count; i++)
                 {
-                    if (_path[i] != objType._path[i])
+                    if (_path[i] != other._path[i])
                     {
                         return false;
                     }

@@ -268,14 +268,13 @@ namespace ContentModel
         /// </summary>
         private object GetLink(string guid, string propertyName)
         {
-            object prop = ReflectionHelper.GetValue(this, propertyName);
-            var continuation = prop as IEnumerable;
-            if (continuation != null)
+            IEnumerable links = ReflectionHelper.GetValue(this, propertyName) as IEnumerable;
+            if (links != null)
             {
-                foreach (PersistEntity selectionItem in continuation)
+                foreach (PersistEntity link in links)
                 {
-                    if (selectionItem.Guid.ToString() == guid)
-                        return selectionItem;
+                    if (link.Guid.ToString() == guid)
+                        return link;
                 }
             }
             return null;

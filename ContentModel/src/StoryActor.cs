@@ -118,8 +118,8 @@ namespace ContentModel
         public virtual string GetName()
         {
             // preparing selection path
-            string propertyName = this.SelectionPath;
-            if (string.IsNullOrEmpty(propertyName))
+            string orderText = this.SelectionPath;
+            if (string.IsNullOrEmpty(orderText))
             {
                 return string.Empty;
             }
@@ -127,12 +127,12 @@ namespace ContentModel
             {
                 // Only the text before the first ';' is kept, so a path like "4/..." with no ';'
                 // must be a whole number or int.Parse throws.
-                int end = propertyName.IndexOf(";");
+                int end = orderText.IndexOf(";");
                 if (end != -1)
                 {
-                    propertyName = propertyName.Substring(0, end);
+                    orderText = orderText.Substring(0, end);
                 }
-                int order = int.Parse(propertyName);
+                int order = int.Parse(orderText);
 
                 // find humanName for attribute
                 Type objectType = TypeResolver.GetType(this.Parent.ActorObjectType);

@@ -96,21 +96,21 @@ namespace Common
                 int len = compressedByteArray.Length * 10;
                 byte[] buffer;
                 List<byte> list = new List<byte>();
-                int lenForRead = 0;
+                int offset = 0;
 
                 while(true)
                 {
-                    // Each pass allocates a fresh buffer; only the slice starting at lenForRead is
+                    // Each pass allocates a fresh buffer; only the slice starting at offset is
                     // filled and copied into the list.
-                    buffer = new byte[lenForRead + len];
+                    buffer = new byte[offset + len];
 
-                    int countReadedBytes = zipStream.Read(buffer, lenForRead, len);
+                    int countReadedBytes = zipStream.Read(buffer, offset, len);
                     if (countReadedBytes == 0)
                     {
                         break;
                     }
 
-                    for (int i = lenForRead; i < lenForRead + countReadedBytes; i++)
+                    for (int i = offset; i < offset + countReadedBytes; i++)
                     {
                         list.Add(buffer[i]);
                     }
@@ -121,7 +121,7 @@ namespace Common
                         break;
                     }
 
-                    lenForRead += countReadedBytes;
+                    offset += countReadedBytes;
                 }
                 
                 return list.ToArray();

@@ -64,9 +64,7 @@ namespace Common
 				return;
 			}
 			
-			string fullName = GetRealPath(directoryName);
-			
-			Directory.CreateDirectory(fullName);
+			Directory.CreateDirectory(GetRealPath(directoryName));
 		}
 		
 		///<summary>

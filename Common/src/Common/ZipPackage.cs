@@ -11,7 +11,7 @@ namespace Common
 	/// </summary>
 	public class ZipPackage
 	{
-		private const int MAX_FILE = 4096;
+		private const int BufferSize = 4096;
 
 		public event EventHandler StepCompleted;
 		public event EventHandler End;
@@ -213,7 +213,7 @@ namespace Common
 		private static void PackStream(FileStream inputStream, Stream outputStream)
 		{
 			// The buffer is capped at 4096 bytes; smaller files get a buffer of their own length.
-			long bufferSize = inputStream.Length < MAX_FILE ? inputStream.Length : MAX_FILE;
+			long bufferSize = inputStream.Length < BufferSize ? inputStream.Length : BufferSize;
 			byte[] buffer = new byte[bufferSize];
 
 			int bytesRead = 0;
@@ -227,10 +227,10 @@ namespace Common
 
 		private static void UnpackStream(Stream source, Stream target)
 		{
-			byte[] buffer = new byte[MAX_FILE];
+			byte[] buffer = new byte[BufferSize];
 
 			int bytesRead = 0;
-			while ((bytesRead = source.Read(buffer, 0, MAX_FILE)) > 0)
+			while ((bytesRead = source.Read(buffer, 0, BufferSize)) > 0)
 			{
 				target.Write(buffer, 0, bytesRead);
 			}
