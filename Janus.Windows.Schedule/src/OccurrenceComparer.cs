@@ -91,12 +91,12 @@ namespace Janus.Windows.Schedule
 				{
 					// Occurrences with an exception record sort before those without one; when
 					// both have one, the original date decides the order.
-					if (aOne.a() != null)
+					if (aOne.GetRecurrenceException() != null)
 					{
-						if (aTwo.a() != null)
+						if (aTwo.GetRecurrenceException() != null)
 						{
-							DateTime dtOneO = aOne.a().OriginalDate;
-							DateTime dtTwoO = aTwo.a().OriginalDate;
+							DateTime dtOneO = aOne.GetRecurrenceException().OriginalDate;
+							DateTime dtTwoO = aTwo.GetRecurrenceException().OriginalDate;
 							iResult = dtOneO.CompareTo(dtTwoO);
 						}
 						else
@@ -104,7 +104,7 @@ namespace Janus.Windows.Schedule
 					}
 					else
 					{
-						if (aTwo.a() != null)
+						if (aTwo.GetRecurrenceException() != null)
 							return 1;
 					}
 				}

@@ -183,7 +183,7 @@ namespace Janus.Windows.Schedule
 				{
 					RecurrenceException ren = new RecurrenceException(newMaster, rp, re.OriginalDate);
 					ren.Deleted = re.Deleted;
-					rp.exceptions.a(ren);
+					rp.exceptions.Add(ren);
 				}
 			}
 			return rp;
@@ -295,8 +295,8 @@ namespace Janus.Windows.Schedule
 		/// <seealso cref="GetOccurrence(DateTime)"/>
 		public ScheduleAppointment[] GetOccurrences(DateRange range)
 		{
-			JNSQ calculator = new JNSQ(this);
-			return calculator.a(range);
+			OccurrenceCalculator calculator = new OccurrenceCalculator(this);
+			return calculator.GetOccurrences(range);
 		}
 
 		/// <summary>
@@ -583,7 +583,7 @@ namespace Janus.Windows.Schedule
 					// The schedule is notified only when the stored value actually changes, and
 					// only when the pattern is attached.
 					if (this.Schedule != null)
-						this.Schedule.g(this.MasterAppointment);
+						this.Schedule.OnAppointmentDatesChanged(this.MasterAppointment);
 				}
 			}
 		}
@@ -628,20 +628,20 @@ namespace Janus.Windows.Schedule
 				{
 					if (this.MasterAppointment != null)
 					{
-						JNSQ pc = new JNSQ(this);
+						OccurrenceCalculator calculator = new OccurrenceCalculator(this);
 						// If the master's current date no longer fits the pattern, it moves to the
 						// date calculated here and keeps the pattern's start and end times of day.
-						DateTime dtNewStart = pc.a(this.MasterAppointment.StartTime.Date);
+						DateTime dtNewStart = calculator.GetFirstOccurrenceDate(this.MasterAppointment.StartTime.Date);
 						if (this.MasterAppointment.StartTime.Date != dtNewStart)
 						{
 							// We have to relocae the appoitment since it has changed.
 							this.MasterAppointment.Move(dtNewStart.Add(this.StartTime), dtNewStart.Add(this.EndTime));
 						}
 						// This will cause the re-generation of the exceptions.
-						this.MasterAppointment.a(AppointmentChange.RecurrencePattern);
+						this.MasterAppointment.OnChanged(AppointmentChange.RecurrencePattern);
 					}
 
-					this.Schedule.a(this.MasterAppointment, true);
+					this.Schedule.OnRecurrencePatternChanged(this.MasterAppointment, true);
 				}
 			}
 		}
@@ -655,9 +655,9 @@ namespace Janus.Windows.Schedule
 			// Only the backing fields are written, so no validation runs and UpdatePattern is
 			// never called; the exceptions stay as they are.
 			this.dayOfMonth = date.Day;
-			this.dayOfWeek = JNSAD.a(date.DayOfWeek);
+			this.dayOfWeek = DayOfWeekHelper.ToScheduleDayOfWeek(date.DayOfWeek);
 			this.monthOfYear = date.Month;
-			this.occurrenceInMonth = JNSAD.azk(date, this.dayOfWeek);
+			this.occurrenceInMonth = DayOfWeekHelper.GetOccurrenceInMonth(date, this.dayOfWeek);
 		}
 
 		#endregion

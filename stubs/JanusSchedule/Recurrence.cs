@@ -1,5 +1,5 @@
-// Stand-in for the commercial Janus schedule library's types: the occurrence calculator (JNSQ) and the
-// day-of-week helper (JNSAD) that RecurrencePattern calls, written from its callers.
+// Stand-in for the commercial Janus schedule library's types: the occurrence calculator and the
+// day-of-week helper that RecurrencePattern calls, written from its callers.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,16 +7,16 @@ using System.Linq;
 namespace Janus.Windows.Schedule
 {
 	/// <summary>Day-of-week conversions.</summary>
-	internal static class JNSAD
+	internal static class DayOfWeekHelper
 	{
 		/// <summary>The flag for a <see cref="System.DayOfWeek"/>.</summary>
-		internal static ScheduleDayOfWeek a(DayOfWeek day)
+		internal static ScheduleDayOfWeek ToScheduleDayOfWeek(DayOfWeek day)
 		{
 			return (ScheduleDayOfWeek)(1 << (int)day);
 		}
 
 		/// <summary>Which of its month's days matching <paramref name="day"/> the date is (a fifth one is the last).</summary>
-		internal static OccurrenceInMonth azk(DateTime date, ScheduleDayOfWeek day)
+		internal static OccurrenceInMonth GetOccurrenceInMonth(DateTime date, ScheduleDayOfWeek day)
 		{
 			int index = DaysOfMonth(date.Year, date.Month, day).IndexOf(date.Date);
 			return index >= 4 ? OccurrenceInMonth.Last : (OccurrenceInMonth)Math.Max(index, 0);
@@ -27,22 +27,22 @@ namespace Janus.Windows.Schedule
 		{
 			DateTime first = new DateTime(year, month, 1);
 			return Enumerable.Range(0, DateTime.DaysInMonth(year, month)).Select(i => first.AddDays(i))
-				.Where(d => (a(d.DayOfWeek) & days) != 0).ToList();
+				.Where(d => (ToScheduleDayOfWeek(d.DayOfWeek) & days) != 0).ToList();
 		}
 	}
 
 	/// <summary>Computes the occurrences of a recurrence pattern.</summary>
-	internal class JNSQ
+	internal class OccurrenceCalculator
 	{
 		private readonly RecurrencePattern _pattern;
 
-		internal JNSQ(RecurrencePattern pattern)
+		internal OccurrenceCalculator(RecurrencePattern pattern)
 		{
 			_pattern = pattern;
 		}
 
 		/// <summary>The occurrences that start in, or overlap, the range; in order.</summary>
-		internal ScheduleAppointment[] a(DateRange range)
+		internal ScheduleAppointment[] GetOccurrences(DateRange range)
 		{
 			List<ScheduleAppointment> found = new List<ScheduleAppointment>();
 			TimeSpan duration = _pattern.Duration;
@@ -64,7 +64,7 @@ namespace Janus.Windows.Schedule
 		}
 
 		/// <summary>The first occurrence date on or after <paramref name="date"/>; the date itself when none is left.</summary>
-		internal DateTime a(DateTime date)
+		internal DateTime GetFirstOccurrenceDate(DateTime date)
 		{
 			foreach (DateTime d in Dates())
 				if (d >= date.Date)
@@ -102,7 +102,7 @@ namespace Janus.Windows.Schedule
 					for (DateTime d = first; d < DateTime.MaxValue.Date; d = d.AddDays(1))
 					{
 						int n = (d - first).Days;
-						bool hit = weekly ? ((n + (int)first.DayOfWeek) / 7) % interval == 0 && (JNSAD.a(d.DayOfWeek) & days) != 0
+						bool hit = weekly ? ((n + (int)first.DayOfWeek) / 7) % interval == 0 && (DayOfWeekHelper.ToScheduleDayOfWeek(d.DayOfWeek) & days) != 0
 							: weekdays ? d.DayOfWeek != System.DayOfWeek.Saturday && d.DayOfWeek != System.DayOfWeek.Sunday
 							: n % interval == 0;
 						if (hit)
@@ -120,7 +120,7 @@ namespace Janus.Windows.Schedule
 						DateTime d;
 						if (nth)
 						{
-							List<DateTime> matching = JNSAD.DaysOfMonth(y, m, days);
+							List<DateTime> matching = DayOfWeekHelper.DaysOfMonth(y, m, days);
 							if (matching.Count == 0)
 								continue;
 							d = _pattern.OccurrenceInMonth == OccurrenceInMonth.Last ? matching.Last() : matching[(int)_pattern.OccurrenceInMonth];

@@ -40,15 +40,15 @@ namespace Janus.Windows.Schedule
 		internal readonly List<ScheduleAppointment> Appointments = new List<ScheduleAppointment>();
 
 		/// <summary>An appointment's dates changed: restore the order.</summary>
-		internal void g(ScheduleAppointment appointment)
+		internal void OnAppointmentDatesChanged(ScheduleAppointment appointment)
 		{
 			Appointments.Sort(new OccurrenceComparer().Compare);
 		}
 
 		/// <summary>A recurring appointment's pattern changed.</summary>
-		internal void a(ScheduleAppointment appointment, bool patternChanged)
+		internal void OnRecurrencePatternChanged(ScheduleAppointment appointment, bool patternChanged)
 		{
-			g(appointment);
+			OnAppointmentDatesChanged(appointment);
 		}
 	}
 
@@ -88,13 +88,13 @@ namespace Janus.Windows.Schedule
 		}
 
 		/// <summary>The exception recorded for this occurrence, or null.</summary>
-		internal RecurrenceException a()
+		internal RecurrenceException GetRecurrenceException()
 		{
 			return _exception;
 		}
 
-		/// <summary>Notice of a change. Occurrences are computed on demand (JNSQ), so nothing cached needs rebuilding.</summary>
-		internal void a(AppointmentChange change)
+		/// <summary>Notice of a change. Occurrences are computed on demand (OccurrenceCalculator), so nothing cached needs rebuilding.</summary>
+		internal void OnChanged(AppointmentChange change)
 		{
 		}
 	}
@@ -132,7 +132,7 @@ namespace Janus.Windows.Schedule
 			_items.Clear();
 		}
 
-		internal void a(RecurrenceException exception)
+		internal void Add(RecurrenceException exception)
 		{
 			_items.Add(exception);
 		}
@@ -171,7 +171,7 @@ namespace Janus.Windows.Schedule
 			{
 				string dates = (string)JanusLayoutReader.GetPropertyValue(info, deleted ? "Deleted" : "Changed", typeof(string), "");
 				foreach (string ticks in dates.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
-					a(new RecurrenceException(_pattern.MasterAppointment, _pattern, new DateTime(long.Parse(ticks))) { Deleted = deleted });
+					Add(new RecurrenceException(_pattern.MasterAppointment, _pattern, new DateTime(long.Parse(ticks))) { Deleted = deleted });
 			}
 		}
 
