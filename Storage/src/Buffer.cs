@@ -268,16 +268,16 @@ namespace Storage
 
         public void DeleteStoryActor(ISession session, StoryActor storyActor)
         {
-            Guid evGuid = storyActor.Story.Guid;
-            if (_buffer.ContainsKey(evGuid))
+            Guid storyGuid = storyActor.Story.Guid;
+            if (_buffer.ContainsKey(storyGuid))
             {
-                PersistEntity eventOnBuffer = _buffer[evGuid];
-                if (eventOnBuffer != null)
+                PersistEntity bufferedStory = _buffer[storyGuid];
+                if (bufferedStory != null)
                 {
                     // Removes the actor from the buffered story, so the story is saved without it
                     // before the actor itself is deleted.
-                    eventOnBuffer.RemoveFromCollection("AllActors", storyActor, "Story", false);
-                    session.SaveOrUpdate(eventOnBuffer);    
+                    bufferedStory.RemoveFromCollection("AllActors", storyActor, "Story", false);
+                    session.SaveOrUpdate(bufferedStory);    
                 }
             }
         }

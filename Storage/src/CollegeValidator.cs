@@ -21,7 +21,7 @@ namespace Storage
 			{
 				Instructor regent = values[ Regent ] as Instructor;
 
-				if (regent != null && regent.Id != 0)
+				if (regent != null && regent.Id != UnsavedID)
 				{
 					// BusinessLogic.University must be non-null here, or Legate access throws.
 					University university = BusinessLogic.University;

@@ -125,8 +125,7 @@ namespace Storage
 		/// </summary>
 		public static DataAccessor<T> GetDataAccessor<T>() where T : PersistEntity
 		{
-			DataAccessor<T> res = DataAccessorFactory.Instance.Create<T>();
-			return res;
+			return DataAccessorFactory.Instance.Create<T>();
 
 		}
 
@@ -134,7 +133,7 @@ namespace Storage
 		{
 			// Returns the persistent instance from Merge, not the one passed in.
 			// Callers must keep using the returned object.
-			return session.Merge(entity) as PersistEntity;
+			return session.Merge(entity);
 
 		}
 
@@ -234,7 +233,7 @@ namespace Storage
 			}
 
 			// The delete is applied to the persistent copy, not to the detached argument.
-			obj = (PersistEntity)session.Merge(obj);
+			obj = session.Merge(obj);
 			session.Delete(obj);
 
 			try
@@ -491,7 +490,7 @@ namespace Storage
 				}
 			}
 
-			PersistEntity copy = (PersistEntity)session.Merge(obj);
+			PersistEntity copy = session.Merge(obj);
 			session.Save(copy);
 			// Merge leaves a new object unsaved; it takes the saved identifier, so a later save or
 			// reference in this session resolves to the same row instead of another copy.

@@ -112,10 +112,10 @@ namespace Storage
 			_effectType = GetEffectType( metaInfo );
 
 			//parse magnitude
-			XmlElement colorsElement = ( XmlElement )metaInfo.SelectSingleNode( "magnitude" );
-			if( colorsElement != null )
+			XmlElement magnitudeElement = ( XmlElement )metaInfo.SelectSingleNode( "magnitude" );
+			if( magnitudeElement != null )
 			{
-				_magnitude = GetEnableValue( colorsElement );
+				_magnitude = GetEnableValue( magnitudeElement );
 			}
 
 			//prase value

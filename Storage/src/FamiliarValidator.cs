@@ -26,7 +26,7 @@ namespace Storage
 				ContentModel.Familiar familiar = values[ Familiar ] as ContentModel.Familiar;
 
 				// An Id of zero marks an unsaved familiar, which cannot belong to anyone yet.
-				if (familiar != null && familiar.Id != 0)
+				if (familiar != null && familiar.Id != UnsavedID)
 				{
 					IList<ContentModel.Familiar> familiars = DataManager.GetDataAccessor<ContentModel.Familiar>()
 						.GetList( NHibernate.Criterion.Restrictions.Eq( "Id", familiar.Id ) );

@@ -224,7 +224,7 @@ namespace Storage
 				PersistEntity targetEntity = sortedList[i];
 				ClassMetadata classMetadata = _targetBuffer.GetClassMetadata(targetEntity);
 				if (classMetadata.HasCollections && _collectionEntities.ContainsKey(targetEntity))
-					SyncCollections(targetEntity, (PersistEntity)_collectionEntities[targetEntity], classMetadata.CollectionTypes);
+					SyncCollections(targetEntity, _collectionEntities[targetEntity], classMetadata.CollectionTypes);
 			}
 
 			_targetBuffer.Session.Flush();
@@ -333,14 +333,14 @@ namespace Storage
 			// is applied only while the entity still exists in the target.
 			foreach (DeletedObjectInfo info in _targetBuffer.DeletedObjects.Values)
 				if (_targetBuffer.GetEntity(info.Guid) != null)
-					DeleteObjects(info);
+					DeleteObject(info);
 
 			foreach (DeletedObjectInfo info in _sourceDeletedObjects.Values)
 				if (_targetBuffer.GetEntity(info.Guid) != null)
-					DeleteObjects(info);
+					DeleteObject(info);
 		}
 
-		private void DeleteObjects(DeletedObjectInfo deletedObjectInfo)
+		private void DeleteObject(DeletedObjectInfo deletedObjectInfo)
 		{
 		    // Each deletion runs in its own session. An exception from one deletion is dropped,
 		    // and the rest still proceed.
@@ -401,10 +401,10 @@ namespace Storage
 
 				foreach(string mod_file in modFiles)
 				{
-                    Guid mod_object_catalogue_guid = GetOCGuid(mod_file, true);
+                    Guid modOfficialContentGuid = GetOCGuid(mod_file, true);
                     // Every mod must have been built on the same official content, identified by
                     // its Guid. Otherwise, differences against it would mean nothing.
-                    if (mod_object_catalogue_guid != official_content_guid)
+                    if (modOfficialContentGuid != official_content_guid)
                         throw new ArgumentException(string.Format("Impossible merge mods. The basic official content of mod '{0}' is differetces from other.", mod_file));
 
 					NormalizeDb(mod_file);

@@ -7,7 +7,7 @@ namespace Storage
 	/// <summary>
 	/// SelectionPresenceNode("Presence") may be defined as a child to q SelectionChoiceNode, SelectionAllNode or  SelectionPresenceNode. 
 	/// It has an associated query that determines the presence of each matching element in 
-	/// the content model using the corresponding Query class described in Section 2.6 for any other node. 
+	/// the content model using the corresponding Query class for any other node. 
 	/// SelectionPresenceNode is used when a question is introduced ONLY for a subset/subcategory 
 	/// of elements from overall stored ContentModel and that subset should by defined by some query 
 	/// (Takes entirety of tree below itself). 

@@ -121,7 +121,7 @@ namespace Storage
 				comparer = new DateAMComparer();
 			}
             
-			return Sort( (IList)session.CreateCriteria( selectionNode.EntityType ).List(), comparer );            
+			return Sort( session.CreateCriteria( selectionNode.EntityType ).List(), comparer );            
 		}
 
         public static IEnumerable GetFilteredList(ISession session, SelectionListNode selectionNode)
@@ -274,9 +274,9 @@ namespace Storage
                 }
 
                 PersistEntity entity = null;
-                foreach( PathItem pati in pathItems )
+                foreach( PathItem pathItem in pathItems )
                 {
-                    entity = pati.Entity;
+                    entity = pathItem.Entity;
                     if( entity != null )
                     {
                         break;

@@ -976,15 +976,15 @@ FROM ACTION_ENTITY_BASE_EFFECT c
 				// The fixed GUIDs from BusinessLogic let other code find this introduction
 				// adventure by GUID after the migration.
 				InsertIntoPersistEntityTable(transaction, id_story, new Guid(BusinessLogic.IntroductionStoryGuid), "ContentModel.Adventure", 0, 1);
-				FbCommand command1 = transaction.Connection.CreateCommand();
-				command1.Transaction = transaction;
-				command1.CommandText = string.Format("insert into STORY (ID, NAME, FAMILIAR_STORY, PREREQUISITE_ID) values({0}, 'Introduction', 0, {1})", id_story, id_prerequisite);
-				command1.ExecuteNonQuery();
+				FbCommand insertStoryCommand = transaction.Connection.CreateCommand();
+				insertStoryCommand.Transaction = transaction;
+				insertStoryCommand.CommandText = string.Format("insert into STORY (ID, NAME, FAMILIAR_STORY, PREREQUISITE_ID) values({0}, 'Introduction', 0, {1})", id_story, id_prerequisite);
+				insertStoryCommand.ExecuteNonQuery();
 				
-				FbCommand command2 = transaction.Connection.CreateCommand();
-				command2.Transaction = transaction;
-				command2.CommandText = string.Format("insert into ADVENTURE (ID, ADVENTURE_TYPE) values({0}, 3)", id_story);
-				command2.ExecuteNonQuery();
+				FbCommand insertAdventureCommand = transaction.Connection.CreateCommand();
+				insertAdventureCommand.Transaction = transaction;
+				insertAdventureCommand.CommandText = string.Format("insert into ADVENTURE (ID, ADVENTURE_TYPE) values({0}, 3)", id_story);
+				insertAdventureCommand.ExecuteNonQuery();
 
 				transaction.Commit();
 			}
@@ -1023,35 +1023,35 @@ FROM ACTION_ENTITY_BASE_EFFECT c
 			using (FbConnection conn = GetOpenedFbConnection(fileName))
 			{
 				FbTransaction transaction = conn.BeginTransaction();
-				FbCommand com = transaction.Connection.CreateCommand();
-				com.CommandText = "select gen_id(uid_sequence,1) from rdb$database;";
-				com.Transaction = transaction;
+				FbCommand nextIdCommand = transaction.Connection.CreateCommand();
+				nextIdCommand.CommandText = "select gen_id(uid_sequence,1) from rdb$database;";
+				nextIdCommand.Transaction = transaction;
 
-				FbCommand com2 = transaction.Connection.CreateCommand();
-				com2.Transaction = transaction;
-				FbParameter param = com2.CreateParameter();
+				FbCommand insertEntityCommand = transaction.Connection.CreateCommand();
+				insertEntityCommand.Transaction = transaction;
+				FbParameter param = insertEntityCommand.CreateParameter();
 				param.ParameterName = "@guid";
-				com2.Parameters.Add(param);
+				insertEntityCommand.Parameters.Add(param);
 
-				FbCommand com1 = transaction.Connection.CreateCommand();
-				com1.Transaction = transaction;
+				FbCommand insertSkillCommand = transaction.Connection.CreateCommand();
+				insertSkillCommand.Transaction = transaction;
             
 				foreach (long[] item in ids)
 				{
 					// Each old skill row gets a fresh id from uid_sequence and a new
 					// PERSIST_ENTITY row with a new GUID. This keeps the ids unique across all
 					// entity tables.
-					long id_char_skill = (long)com.ExecuteScalar();
+					long skillId = (long)nextIdCommand.ExecuteScalar();
 
-					com2.CommandText = string.Format(@"insert into PERSIST_ENTITY (id, object_type, guid, allow_change) values({0}, '{1}', @guid, 1);", id_char_skill, objectType);
+					insertEntityCommand.CommandText = string.Format(@"insert into PERSIST_ENTITY (id, object_type, guid, allow_change) values({0}, '{1}', @guid, 1);", skillId, objectType);
 					param.Value = Guid.NewGuid();
-					com2.ExecuteNonQuery();
+					insertEntityCommand.ExecuteNonQuery();
 
 					// The insert is positional: new id, level, then the two ids taken from the old
 					// row's first two columns. The table layout after 0_43_0_alter.sql must match
 					// this order.
-					com1.CommandText = string.Format(@"insert into {0} values({1}, {2}, {3}, {4})", tableName, id_char_skill, defaultLevel, item[0], item[1]);
-					com1.ExecuteNonQuery();
+					insertSkillCommand.CommandText = string.Format(@"insert into {0} values({1}, {2}, {3}, {4})", tableName, skillId, defaultLevel, item[0], item[1]);
+					insertSkillCommand.ExecuteNonQuery();
 				}
 
 				transaction.Commit();
@@ -1272,11 +1272,11 @@ FROM ACTION_ENTITY_BASE_EFFECT c
 
                             // The 0_21_0_drop.sql resource is a format template. {0} is the exit
                             // id and {1} is the benefit id.
-                            string scriptName = string.Format(GetUpdateScript("0_21_0_drop.sql"), id,  benef_id);
+                            string script = string.Format(GetUpdateScript("0_21_0_drop.sql"), id,  benef_id);
                             // Each delete runs through ExecuteScript on its own pooled connection
                             // and transaction, separate from the reader's transaction that is
                             // still open here.
-                            ExecuteScript(fileName, scriptName);
+                            ExecuteScript(fileName, script);
                         }
                     }
                 }

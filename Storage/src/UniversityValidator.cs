@@ -22,7 +22,7 @@ namespace Storage
 			if( string.IsNullOrEmpty( errors[Legate] ) )
 			{
 				Instructor instructor = values[Legate] as Instructor;
-				if( instructor != null && instructor.Id != 0 )
+				if( instructor != null && instructor.Id != UnsavedID )
 				{
 					//Regent cannot be assigned to other colleges
 					using( ISession session = DataManager.DefaultSessionFactory.OpenSession() )

@@ -51,11 +51,11 @@ namespace Storage.DB
 			{
 				// Every mod must be built on the same official content, compared by the Guid in
 				// each info file. The first mismatch throws.
-				Guid oc1 = GetOCGuid(officialContentFolder);
+				Guid officialContentGuid = GetOCGuid(officialContentFolder);
 				for (int i = 0; i < modFolders.Length; i++)
 				{
-					Guid oc2 = GetOCGuid(modFolders[i]);
-					if (oc1 != oc2)
+					Guid modOfficialContentGuid = GetOCGuid(modFolders[i]);
+					if (officialContentGuid != modOfficialContentGuid)
 					{
 						throw new ArgumentException(
 							string.Format("Impossible merge mods. The basic official content of mod '{0}' is differetces from other.",

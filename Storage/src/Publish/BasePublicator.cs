@@ -26,7 +26,7 @@ namespace Storage.Publish
 		#region Public Methods
 		public abstract int GetStepsCount();
 
-		public abstract void Publish( string outputDirectory );
+		public abstract void Publish( string outputFile );
 
 		/// <summary>
 		/// The handler is read twice, so a handler removed in between on another thread can cause

@@ -392,7 +392,7 @@ namespace Storage.Publish
                 = GetHeaderObjects(modFolder, ModPublicator.NewHeaderFileName);
             Dictionary<Type, Dictionary<Guid, byte>> headerChangedObjects
                 = GetHeaderObjects(modFolder, ModPublicator.ModifiedHeaderFileName);
-            Dictionary<Type, List<Guid>> modObjects = new Dictionary<Type, List<Guid>>(ObjectTypes.Length);
+            Dictionary<Type, List<Guid>> officialObjectGuids = new Dictionary<Type, List<Guid>>(ObjectTypes.Length);
 
             PersistentRepository.Objects = new Dictionary<Guid, PersistEntity>();
             PersistentRepository.SerializeLargeObjects = false;
@@ -416,7 +416,7 @@ namespace Storage.Publish
                     if (isValuesExist)
                     {
                         List<Guid> values = ReadGuidList(fs);
-                        modObjects[type] = values;
+                        officialObjectGuids[type] = values;
                         for (int j = 0; j < values.Count; j++)
                         {
                             Guid guid = values[j];
@@ -431,7 +431,7 @@ namespace Storage.Publish
                     }
                     else
                     {
-                        modObjects[type] = new List<Guid>();
+                        officialObjectGuids[type] = new List<Guid>();
                     }
 
                     if (headerNewObjects.ContainsKey(type))
@@ -463,7 +463,7 @@ namespace Storage.Publish
                     int valuesI = 0;
                     Type type = _runtimeTypes[i];
                     List<PersistEntity> typeObjs = typesObjects[type];
-                    List<Guid> guids = modObjects[type];
+                    List<Guid> guids = officialObjectGuids[type];
 
                     for (int j = 0; j < guids.Count; j++)
                     {

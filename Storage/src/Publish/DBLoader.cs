@@ -70,7 +70,7 @@ namespace Storage.Publish
 		public Dictionary<Type, List<PersistEntity>> LoadDB()
 		{
 			// Ids and types are read on a separate connection before the session opens.
-			Dictionary<long, Type> dict = GetObjects(_fileName);
+			Dictionary<long, Type> entityTypesById = GetEntityTypesById(_fileName);
 			
 			using (ISession session = SessionHolder.CreateSessionFactory(_mode, _fileName).OpenSession())
 			{
@@ -80,7 +80,7 @@ namespace Storage.Publish
 				session.FlushMode = FlushMode.Never;
 				{
 					int progressCounter = 0;
-					foreach (var element in dict)
+					foreach (var element in entityTypesById)
 					{
 						object o = session.Get(element.Value, element.Key);
 						PersistEntity obj = o as PersistEntity;
@@ -163,7 +163,7 @@ namespace Storage.Publish
 			return list;
 		}
 
-		private Dictionary<long, Type> GetObjects(string filename)
+		private Dictionary<long, Type> GetEntityTypesById(string filename)
 		{
 			Dictionary<long, Type> objects = new Dictionary<long, Type>();
 			using (FirebirdSql.Data.FirebirdClient.FbConnection connection = SessionHolder.GetOpenedFbConnection(filename))

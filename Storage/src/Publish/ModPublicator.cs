@@ -73,9 +73,9 @@ namespace Storage.Publish
 		/// </summary>
 		public override int GetStepsCount()
 		{
-			int objectCount1 = _officialLoader.GetObjectsCount(ref _officialDelimiter);
-			int objectCount2 = _modLoader.GetObjectsCount(ref _modDelimiter);
-			return objectCount1 * 2 + objectCount2 * 2 + 2 * 2;
+			int officialObjectCount = _officialLoader.GetObjectsCount(ref _officialDelimiter);
+			int modObjectCount = _modLoader.GetObjectsCount(ref _modDelimiter);
+			return officialObjectCount * 2 + modObjectCount * 2 + 2 * 2;
 		}
 
 		public override void Publish(string outputFile)
@@ -143,15 +143,15 @@ namespace Storage.Publish
 			Delta delta = new Delta();
 			// These bookkeeping properties are ignored in the comparison, so an object counts as
 			// modified only when its content differs.
-			Dictionary<string, string> properipes = new Dictionary<string, string>();
-			properipes.Add("Id", "Id");
-			properipes.Add("AllowChange", "AllowChange");
-			properipes.Add("AllowDelete", "AllowDelete");
-			properipes.Add("DisplayName", "DisplayName");
-			properipes.Add("Guid", "Guid");
-			properipes.Add("IsChanged", "IsChanged");
-			properipes.Add("IsDestroyed", "IsDestroyed");
-			properipes.Add("IsNew", "IsNew");
+			Dictionary<string, string> ignoredProperties = new Dictionary<string, string>();
+			ignoredProperties.Add("Id", "Id");
+			ignoredProperties.Add("AllowChange", "AllowChange");
+			ignoredProperties.Add("AllowDelete", "AllowDelete");
+			ignoredProperties.Add("DisplayName", "DisplayName");
+			ignoredProperties.Add("Guid", "Guid");
+			ignoredProperties.Add("IsChanged", "IsChanged");
+			ignoredProperties.Add("IsDestroyed", "IsDestroyed");
+			ignoredProperties.Add("IsNew", "IsNew");
 			int progressCounter = 0;
 			// Official objects missing from the mod are listed as deleted by Guid only; objects
 			// present in both are stored in the mod's version when they differ.
@@ -160,7 +160,7 @@ namespace Storage.Publish
 				if (modContentDict.ContainsKey(item.Key))
 				{
 					PersistEntity modObj = modContentDict[item.Key];
-					if (!PersistEntity.AreEquals(item.Value, modObj, properipes))
+					if (!PersistEntity.AreEquals(item.Value, modObj, ignoredProperties))
 					{
 						delta.ModifiedObjects[item.Key] = modObj;
 					}

@@ -45,8 +45,8 @@ namespace Storage.Publish
 		#region Public Methods
 		public override int GetStepsCount()
 		{
-			int classCount = 0;
-			return this._loader.GetObjectsCount( ref classCount ) + 3;
+			int delimiter = 0;
+			return this._loader.GetObjectsCount( ref delimiter ) + 3;
 		}
 
 		/// <summary>
@@ -89,7 +89,7 @@ namespace Storage.Publish
 			// set before serializing and affect any other use at the same time.
 			PersistentRepository.Objects = new Dictionary<Guid, PersistEntity>();
 
-			Dictionary<Type, List<PersistEntity>> trees = this._loader.LoadDB();
+			Dictionary<Type, List<PersistEntity>> objectsByType = this._loader.LoadDB();
 
 			string resDirectory = CreateResourceDirectory( outputDirectory );
 
@@ -104,10 +104,10 @@ namespace Storage.Publish
 
 			// Serialization runs before the count is read, so SavedFilesCount already includes the
 			// resources written here.
-			CustomSerializer.Serialize( trees, Path.Combine( outputDirectory, HeaderFileName ), Path.Combine( outputDirectory, DataFileName ) );
+			CustomSerializer.Serialize( objectsByType, Path.Combine( outputDirectory, HeaderFileName ), Path.Combine( outputDirectory, DataFileName ) );
 
 			int objectCount = 0;
-			foreach( KeyValuePair<Type, List<PersistEntity>> keyValue in trees )
+			foreach( KeyValuePair<Type, List<PersistEntity>> keyValue in objectsByType )
 			{
 				objectCount += keyValue.Value.Count;
 			}
