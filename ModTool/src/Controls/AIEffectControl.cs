@@ -41,7 +41,7 @@ namespace ModTool.Controls
 				this.Validator = new VendettaAITableItemValidator((typeof(AIEffect)));
 			}
 			// Every table kind reaches this point, so bound fields validate against this entry.
-			this.Validator.ValidationObject = (PersistEntity)this.DataObject;
+			this.Validator.ValidationObject = this.DataObject;
 			this._bindingManager.Validator = this.Validator;
 		}
 	}

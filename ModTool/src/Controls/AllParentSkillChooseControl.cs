@@ -24,12 +24,12 @@ namespace ModTool.Controls
 		/// </summary>
 		protected override void AddObject()
 		{
-			Base.PersistEntity buff = CurrentObject;
+			Base.PersistEntity selected = CurrentObject;
 			SelectControl control = new AllParentSkillSelectControl ();
 			control.CollectionObjectType = ObjectType;
-			if (FormManager.ShowSelectDialog (Transaction, "Add", ObjectType, ref buff, control, false) == DialogResult.OK)
+			if (FormManager.ShowSelectDialog (Transaction, "Add", ObjectType, ref selected, control, false) == DialogResult.OK)
 			{
-				AddingObject (buff);
+				AddingObject (selected);
 			}
 		}
 

@@ -217,7 +217,7 @@ namespace ModTool.Controls
             // The saved row is clamped to the new row count. For example, with row 7 saved and 5
             // rows loaded, row 4 is selected. An empty grid gives -1 here.
             int newRow = Math.Min(_gridEX.RowCount - 1, _selectedRow);
-            _gridEX.Row = newRow < 0 ? -3 : newRow;
+            _gridEX.Row = newRow < 0 ? GridEX.emptyCurrentRow : newRow;
         }
         protected virtual void SaveGridSettings()
         {

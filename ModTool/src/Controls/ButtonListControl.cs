@@ -201,10 +201,10 @@ namespace ModTool.Controls {
 		protected override void Initialize() {
 			base.Initialize();
 
-			_newButton.Image = (System.Drawing.Image)ImageProvider.GetImage("ControlNew");
-			_addButton.Image = (System.Drawing.Image)ImageProvider.GetImage("ControlAdd");
-			_changeButton.Image = (System.Drawing.Image)ImageProvider.GetImage("ControlChange");
-			_deleteButton.Image = (System.Drawing.Image)ImageProvider.GetImage("ControlDelete");
+			_newButton.Image = ImageProvider.GetImage("ControlNew");
+			_addButton.Image = ImageProvider.GetImage("ControlAdd");
+			_changeButton.Image = ImageProvider.GetImage("ControlChange");
+			_deleteButton.Image = ImageProvider.GetImage("ControlDelete");
 
 			ApplyButtonsVisibility();
 		}
@@ -258,8 +258,7 @@ namespace ModTool.Controls {
 		/// ButtonsStateChanged always see the current enabled states.
 		/// </summary>
 		protected virtual void EnableButtons() {
-			PersistEntity cur = this.CurrentPersistEntity;
-			InternalEnableButtons(cur);
+			InternalEnableButtons(this.CurrentPersistEntity);
 			OnButtonsStateChanged();
 		}
 
@@ -282,16 +281,16 @@ namespace ModTool.Controls {
 		}
 
 		#region ButtonsStateChanged
-		EventHandler h;
+		EventHandler _buttonsStateChanged;
 		public event System.EventHandler ButtonsStateChanged {
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-			add { h += value; }
+			add { _buttonsStateChanged += value; }
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-			remove { h -= value; }
+			remove { _buttonsStateChanged -= value; }
 		}
 		protected virtual void OnButtonsStateChanged() {
-			if (h != null) {
-				h(this, System.EventArgs.Empty);
+			if (_buttonsStateChanged != null) {
+				_buttonsStateChanged(this, System.EventArgs.Empty);
 			}
 		}
 		#endregion

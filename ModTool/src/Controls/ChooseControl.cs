@@ -325,12 +325,12 @@ namespace ModTool.Controls
 		/// The index is a column of _tableLayoutPanel, 0 to 3, in the order New, Add, Change,
 		/// Delete. A hidden button's column collapses to zero width.
 		/// </summary>
-		private void SetColumnWidth( int rowIndex, bool visible )
+		private void SetColumnWidth( int columnIndex, bool visible )
 		{
 			if ( visible )
-				_tableLayoutPanel.ColumnStyles[ rowIndex ].Width = 81;
+				_tableLayoutPanel.ColumnStyles[ columnIndex ].Width = 81;
 			else
-				_tableLayoutPanel.ColumnStyles[ rowIndex ].Width = 0;
+				_tableLayoutPanel.ColumnStyles[ columnIndex ].Width = 0;
 		}
 
 
@@ -344,7 +344,7 @@ namespace ModTool.Controls
 		{
 			AddObject();
 		}
-		private void _editButton_Click( object sender, EventArgs e )
+		private void _changeButton_Click( object sender, EventArgs e )
 		{
 			ChangeObject();
 		}
@@ -424,7 +424,7 @@ namespace ModTool.Controls
 			_changeButton.Size = new Size( 20, 20 );
 			_changeButton.TabIndex = 2;
 			_toolTip.SetToolTip( _changeButton, "Change chosen entity" );
-			_changeButton.Click += new EventHandler( _editButton_Click );
+			_changeButton.Click += new EventHandler( _changeButton_Click );
 			//
 			// _newButton
 			//

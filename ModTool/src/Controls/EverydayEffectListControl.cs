@@ -31,8 +31,7 @@ namespace ModTool.Controls
             DataAccessor<Effect> accessor = DataManager.GetDataAccessor<Effect>();
             // Only Everyday == true rows are loaded, so an effect saved with the flag cleared
             // drops out of the list on the next refresh.
-            IList<Effect> dataSource = accessor.GetList(Restrictions.Eq("Everyday", true));
-            return dataSource;
+            return accessor.GetList(Restrictions.Eq("Everyday", true));
         }
 
         protected override void InitNewEntity(PersistEntity newEntity)

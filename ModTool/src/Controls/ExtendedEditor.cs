@@ -329,7 +329,7 @@ namespace ModTool.Controls
 		private void RemoveDeletedLinks()
 		{
 			List<SelectionItem> loreItemsList = new List<SelectionItem>();
-			List<StoryActorLink> loreActorList = new List<StoryActorLink>();
+			List<StoryActorLink> referencedActorLinks = new List<StoryActorLink>();
 
 			// Anchors are only collected here and removed after the enumeration, so the document's
 			// anchor collection is not altered while it is being walked.
@@ -347,13 +347,13 @@ namespace ModTool.Controls
 				}
 				else if (IsAnchorActor(anchorElement))
 				{
-					StoryActorLink loreActor = DataObject.GetActorLink(GetAnchorGuid(anchorElement), _actorLinksPropertyName);
-					if (loreActor != null)
-						loreActorList.Add(loreActor);
+					StoryActorLink actorLink = DataObject.GetActorLink(GetAnchorGuid(anchorElement), _actorLinksPropertyName);
+					if (actorLink != null)
+						referencedActorLinks.Add(actorLink);
 
 				    // A null link also counts as invalid, so an actor anchor whose guid resolves
 				    // to nothing is removed as well.
-				    if (IsInvalidActorLink(loreActor, DataObject))
+				    if (IsInvalidActorLink(actorLink, DataObject))
 				        toDelete.Add(anchorElement);
 				}
 			}
@@ -372,30 +372,30 @@ namespace ModTool.Controls
 				}
 			}
 
-			IList<StoryActorLink> storyLoreActors = GetActorLinks();
-			if (storyLoreActors != null)
+			IList<StoryActorLink> storyActorLinks = GetActorLinks();
+			if (storyActorLinks != null)
 			{
-				for (int i = storyLoreActors.Count - 1; i >= 0; i--)
+				for (int i = storyActorLinks.Count - 1; i >= 0; i--)
 				{
-					if (IsElementInCollection(loreActorList, storyLoreActors[i]) == false)
+					if (IsElementInCollection(referencedActorLinks, storyActorLinks[i]) == false)
 					{
-						FormTransaction.Delete(storyLoreActors[i]);
+						FormTransaction.Delete(storyActorLinks[i]);
 					    // The Actor reference is cleared after the delete, both here and in the
 					    // invalid-actor branch below.
-					    storyLoreActors[i].Actor = null;
-                        storyLoreActors.Remove(storyLoreActors[i]);
+					    storyActorLinks[i].Actor = null;
+                        storyActorLinks.Remove(storyActorLinks[i]);
 					}
-                    else if (IsInvalidActorLink(storyLoreActors[i], DataObject))
+                    else if (IsInvalidActorLink(storyActorLinks[i], DataObject))
 				    {
-                        FormTransaction.Delete(storyLoreActors[i]);
-                        storyLoreActors[i].Actor = null;
-                        storyLoreActors.Remove(storyLoreActors[i]);
+                        FormTransaction.Delete(storyActorLinks[i]);
+                        storyActorLinks[i].Actor = null;
+                        storyActorLinks.Remove(storyActorLinks[i]);
                     }
 				}
 			}
 
 			loreItemsList.Clear();
-			loreActorList.Clear();
+			referencedActorLinks.Clear();
 
             foreach (IHTMLElement element in toDelete)
             {

@@ -176,7 +176,7 @@ namespace ModTool.Controls
         /// <summary>
         /// Call this method after load data source.
         /// </summary>
-        /// <seealso cref="TransactionObjectControl.LoadDataSource"/>
+        /// <seealso cref="BaseControl.LoadData"/>
         protected override void LoadingData()
         {
             base.LoadingData();
@@ -208,9 +208,9 @@ namespace ModTool.Controls
                 // Choosing a breed also sets the type to the breed's own type. If that runs the
                 // type-changed handler, the handler clears the breed, so the breed is kept here
                 // and put back afterwards.
-                object oldValue = _breedTypeControl.CurrentObject;
+                PersistEntity oldValue = _breedTypeControl.CurrentObject;
                 this._familiarTypeControl.CurrentObject = ((BreedType)this._breedTypeControl.CurrentObject).FamiliarType;
-                this._breedTypeControl.CurrentObject = (PersistEntity)oldValue;
+                this._breedTypeControl.CurrentObject = oldValue;
             }
         }
     }

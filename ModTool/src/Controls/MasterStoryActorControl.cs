@@ -59,7 +59,7 @@ namespace ModTool.Controls
             // Only master actors carry a selection path; the path is applied to whatever tree is
             // already in the panel.
             if (DataObject != null && DataObject.ActorType == StoryActorType.Master)
-                this.SelectionNodePath = new SelectionNodePath(((SelectionItem)this.DataObject).SelectionPath, (PersistEntity)null);
+                this.SelectionNodePath = new SelectionNodePath(DataObject.SelectionPath, (PersistEntity)null);
         }
 
         public SelectionNodePath SelectionNodePath

@@ -34,7 +34,7 @@ namespace ModTool.Controls
 		}
 
 
-		#region RequirementsLimiter Members
+		#region SelectionTreeViewLimiter Members
 
 		/// <summary>
 		/// Determines if node is for the lesson or for the challenge and exists in requirements.

@@ -25,7 +25,7 @@ namespace ModTool.Controls
 
         public SelectionNodePath SelectionPath
         {
-            get { return GetSelectionItem(); }
+            get { return GetSelectionPath(); }
             set
             {
                 SetPath(value);
@@ -138,12 +138,12 @@ namespace ModTool.Controls
                 e.Node.Nodes.Count == 1 &&
                 e.Node.Nodes[0] is EmptyTreeNode)
             {
-                this.BuidChildrenOnExpand(e.Node);
+                this.BuildChildrenOnExpand(e.Node);
             }
             base.OnBeforeExpand(e);
         }
 
-        private SelectionNodePath GetSelectionItem()
+        private SelectionNodePath GetSelectionPath()
         {
             SelectionTreeNode treeNode = (SelectionTreeNode)this.SelectedNode;
             List<SelectionTreeHelper.PathItem> items = new List<SelectionTreeHelper.PathItem>();
@@ -243,7 +243,7 @@ namespace ModTool.Controls
             treeNode.Nodes.Add(new EmptyTreeNode());
         }
 
-        private void BuidChildrenOnExpand(TreeNode treeNode)
+        private void BuildChildrenOnExpand(TreeNode treeNode)
         {
             treeNode.Nodes.Clear();
             if (treeNode is SelectionTreeNode)
@@ -316,8 +316,7 @@ namespace ModTool.Controls
             if (listNode.ListType == SelectionListNodeType.Enum)
             {
                 // Enum lists are built from the enum's values, with no session query and no cache.
-                Array arr = Enum.GetValues(listNode.EntityType);
-                foreach (object value in arr)
+                foreach (object value in Enum.GetValues(listNode.EntityType))
                     treeNode.Nodes.Add(CreateEnumValuedNode(listNode, value));
             }
             else if (!listNode.IsNestedList)

@@ -62,14 +62,13 @@ namespace ModTool.Controls
 		{
 			get
 			{
-				TreeNodeDescr descr = null;
                 // Only the first control in the panel is looked at, and that is the one
                 // EmbedSlaveTree puts in.
                 if (_panel.Controls.Count > 0 && _panel.Controls[0] is TreeView && ((TreeView)_panel.Controls[0]).SelectedNode != null)
 				{
 					return ((TreeView) _panel.Controls[0]).SelectedNode.Tag as TreeNodeDescr;
 				}
-				return descr;
+				return null;
 			}
 		}
 
@@ -95,9 +94,9 @@ namespace ModTool.Controls
 		{
 			base.LoadingData();
 
-			// FillSlaves must run first: selecting index 0 triggers SelectedIndexChanged, which
+			// FillMasterActors must run first: selecting index 0 triggers SelectedIndexChanged, which
 			// embeds the tree that SelectTreeNode then searches.
-			FillSlaves();
+			FillMasterActors();
 
 			if(DataObject.Parent != null)
 			{
@@ -177,7 +176,7 @@ namespace ModTool.Controls
 		/// <summary>
 		/// Заполнить список мастеров
 		/// </summary>
-		private void FillSlaves()
+		private void FillMasterActors()
 		{
 			_masterActorComboBox.Items.Clear();
 			if(Story != null)
@@ -267,8 +266,8 @@ namespace ModTool.Controls
 				node.Nodes.Add(randomNode);
 				if (!slaveDescr.RandomOnly)
 				{
-					TreeNode selectedNode = new TreeNode("Selection");
-					node.Nodes.Add(selectedNode);
+					TreeNode selectionFolderNode = new TreeNode("Selection");
+					node.Nodes.Add(selectionFolderNode);
 					if (parentEntity != null)
 					{
 						IEnumerable realValue = ReflectionHelper.GetValue(parentEntity, slaveDescr.PropertyName) as IEnumerable;
@@ -280,7 +279,7 @@ namespace ModTool.Controls
 							{
 								TreeNode slaveNode = new TreeNode(slavePersist.DisplayName);
 								slaveNode.Tag = new TreeNodeDescr(slaveDescr, StoryActorSelectionMode.Selection, slavePersist);
-								selectedNode.Nodes.Add(slaveNode);
+								selectionFolderNode.Nodes.Add(slaveNode);
 							}
 						}
 					}

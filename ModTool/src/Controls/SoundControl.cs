@@ -6,7 +6,7 @@ namespace ModTool.Controls
 {
     public class SoundControl : EditControl
     {
-        private OggVorbis.VorbisPlayer _audioContext = null;
+        private OggVorbis.VorbisPlayer _player = null;
 
         /// <summary>
         /// Required designer variable.
@@ -45,8 +45,7 @@ namespace ModTool.Controls
 			openFileDialog.Title="Open sound file";
 			openFileDialog.Filter = "Ogg files (*.ogg)|*.ogg";
 			openFileDialog.Multiselect=false;
-			DialogResult ret = openFileDialog.ShowDialog();
-            if (ret == DialogResult.OK)
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
 				_fileEditBox.Text = Path.GetFullPath(openFileDialog.FileName);
 				// A name the user already typed is kept; only an empty name is filled from the
@@ -85,10 +84,10 @@ namespace ModTool.Controls
 
         private void _playButton_Click(object sender, System.EventArgs e)
         {
-            byte[] wavBuffer = GetSoundContent();
+            byte[] soundContent = GetSoundContent();
             // Null or empty content means nothing to play; returning here leaves any current
             // playback untouched.
-            if (wavBuffer == null || wavBuffer.Length == 0)
+            if (soundContent == null || soundContent.Length == 0)
                 return;
             Play();
         }
@@ -98,17 +97,17 @@ namespace ModTool.Controls
             // Shut down any running player first so only one preview plays at a time and the old
             // player is not left running after its reference is replaced.
             StopCurrentContext();
-            _audioContext = new OggVorbis.VorbisPlayer(GetSoundContent());
-            _audioContext.Play();
+            _player = new OggVorbis.VorbisPlayer(GetSoundContent());
+            _player.Play();
         }
 
         private void StopCurrentContext()
         {
-            if (_audioContext != null)
+            if (_player != null)
             {
-                _audioContext.Shutdown();
+                _player.Shutdown();
                 // Clearing the field makes repeated stops harmless.
-                _audioContext = null;
+                _player = null;
             }
         }
 

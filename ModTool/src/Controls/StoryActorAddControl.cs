@@ -40,7 +40,7 @@ namespace ModTool.Controls
             // The actor dialog needs the owning story.
             control.Story = (Story)this.DataObject;
 
-            // Defaults are set before the dialog opens, so a new actor starts as a Leader of type
+            // Defaults are set before the dialog opens, so a new actor starts as a Master of type
             // Character.
             InitNewEntity(newEntity);
             if (FormManager.ShowAddChangeDialog(nestedTransaction, "Add New Story Actor", ObjectType, newEntity, control, true) == DialogResult.OK)
@@ -64,11 +64,11 @@ namespace ModTool.Controls
                 StoryActorControl control = new StoryActorControl();
                 control.Story = (Story)this.DataObject;
 
-                PersistEntity position = CurrentPersistEntity;
-                if (FormManager.ShowAddChangeDialog(nestedTransaction, "Change Story Actor", ObjectType, position, control, true) == DialogResult.OK)
+                PersistEntity currentEntity = CurrentPersistEntity;
+                if (FormManager.ShowAddChangeDialog(nestedTransaction, "Change Story Actor", ObjectType, currentEntity, control, true) == DialogResult.OK)
                 {
-                    ChangingObject(position);
-                    UpdateAfterSave(position);
+                    ChangingObject(currentEntity);
+                    UpdateAfterSave(currentEntity);
                 }
             }
         }

@@ -148,7 +148,7 @@ namespace ModTool.Controls
 		}
 
 		/// <summary>
-		/// Raises the <see cref="BaseEditControl.Initialize"/> event.
+		/// Raises the <see cref="BaseControl.Initialize"/> event.
 		/// </summary>
 		protected override void Initialize()
 		{
@@ -177,7 +177,7 @@ namespace ModTool.Controls
 		}
 
 		/// <summary>
-		/// Raises the <see cref="BaseEditControl.LoadingData"/> event.
+		/// Raises the <see cref="BaseControl.LoadingData"/> event.
 		/// </summary>
 		protected override void LoadingData()
 		{
@@ -196,7 +196,7 @@ namespace ModTool.Controls
 		}
 
 		/// <summary>
-		/// Raises the <see cref="BaseEditControl.SavingData"/> event.
+		/// Raises the <see cref="BaseControl.SavingData"/> event.
 		/// </summary>
 		protected override void SavingData()
 		{
@@ -219,7 +219,7 @@ namespace ModTool.Controls
 				if (!_slaveStoryActorControl.MasterActor.Slaves.Contains(_actor))
 					_slaveStoryActorControl.MasterActor.Slaves.Add(_actor);
 				SlaveStoryActorControl.TreeNodeDescr selectedNode = 
-					(SlaveStoryActorControl.TreeNodeDescr)_slaveStoryActorControl.SelectedNode;
+					_slaveStoryActorControl.SelectedNode;
 				if(selectedNode != null)
 				{
 					// The selection path is stored as "Order;Guid" when a specific entity is
@@ -238,7 +238,7 @@ namespace ModTool.Controls
 			{
 				_actor.ActorType = StoryActorType.Master;
 				_actor.Parent = null;
-				// Master actors are always saved with Selective mode.
+				// Master actors are always saved with Selection mode.
 				_actor.SelectionMode = StoryActorSelectionMode.Selection;
 				this._actor.ActorObjectType = _masterStoryActorControl.ObjectType.Name;
 				SelectionNodePath selectedPath = _masterStoryActorControl.SelectionNodePath;

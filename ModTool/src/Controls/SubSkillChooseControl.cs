@@ -68,7 +68,7 @@ namespace ModTool.Controls
 
 		protected override void AddObject()
 		{
-			ContentModel.PersistEntity personage = this.CurrentObject;
+			ContentModel.PersistEntity skill = this.CurrentObject;
 			// A SubSkillSelectControl is used in place of a plain SelectControl, and it is told
 			// the collection's element type before the dialog opens.
 			SelectControl select = new SubSkillSelectControl();
@@ -76,9 +76,9 @@ namespace ModTool.Controls
 			select.CollectionObjectType = this.ObjectType;
 			// The current object goes in by ref, so on OK it holds the chosen entry; on any other
 			// result nothing is added.
-			if (FormManager.ShowSelectDialog(this.Transaction, "Add", this.ObjectType, ref personage, select, false) == DialogResult.OK) 
+			if (FormManager.ShowSelectDialog(this.Transaction, "Add", this.ObjectType, ref skill, select, false) == DialogResult.OK) 
 			{
-				this.AddingObject(personage);
+				this.AddingObject(skill);
 			}
 
 		}

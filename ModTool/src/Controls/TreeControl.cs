@@ -157,8 +157,7 @@ namespace ModTool.Controls
             {
                 _result = (SelectionItem)Form.Transaction.Create(typeof(SelectionItem));
             }
-            SelectionNodePath path1 = control.SelectionPath;
-            _result.SelectionPath = path1.Path;
+            _result.SelectionPath = control.SelectionPath.Path;
             base.SaveData();
         }
 

@@ -97,7 +97,7 @@ namespace ModTool.Controls
         }
 
         /// <summary>
-        /// Raises the <see cref="BaseEditControl.LoadingData"/> event.
+        /// Raises the <see cref="BaseControl.LoadingData"/> event.
         /// </summary>
         protected override void LoadingData()
         {
