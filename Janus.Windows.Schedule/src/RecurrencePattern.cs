@@ -295,8 +295,7 @@ namespace Janus.Windows.Schedule
 		/// <seealso cref="GetOccurrence(DateTime)"/>
 		public ScheduleAppointment[] GetOccurrences(DateRange range)
 		{
-			OccurrenceCalculator calculator = new OccurrenceCalculator(this);
-			return calculator.GetOccurrences(range);
+			return new OccurrenceCalculator(this).GetOccurrences(range);
 		}
 
 		/// <summary>
@@ -665,8 +664,7 @@ namespace Janus.Windows.Schedule
 		internal string GetLayoutString()
 		{
 			PropertyValue pv = new PropertyValue("RecurrencePattern", this);
-			JanusLayoutWriter jw = new JanusLayoutWriter(pv, true);
-			return jw.ToString();
+			return new JanusLayoutWriter(pv, true).ToString();
 		}
 
 		internal void DeserializeExceptions()

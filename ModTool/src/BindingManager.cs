@@ -875,10 +875,10 @@ namespace ModTool
 			{
 				// The label is taken as the control just before this one in tab order. The control
 				// needs a parent here, otherwise this throws.
-				Control nextControl = control.Parent.GetNextControl(control, false);
-				if (nextControl is Label)
+				Control previousControl = control.Parent.GetNextControl(control, false);
+				if (previousControl is Label)
 				{
-					text = nextControl.Text;
+					text = previousControl.Text;
 				}
 			}
 

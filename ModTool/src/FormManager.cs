@@ -89,7 +89,7 @@ namespace ModTool
 					DialogResult result = form.ShowDialog();
 					// currentObject is replaced with whatever the form holds even when the user
 					// cancels, so callers should check the result before using it.
-					currentObject = (ContentModel.PersistEntity) form.DataObject;
+					currentObject = form.DataObject;
 
 					return result;
 				}

@@ -198,9 +198,7 @@ namespace ModTool
                 return new Bitmap(24, 24);
             }
 
-            Image image = Image.FromStream(imageStream);
-
-            return image;
+            return Image.FromStream(imageStream);
         }
 
         /// <summary>
@@ -219,9 +217,7 @@ namespace ModTool
                 return new Bitmap(24, 24);
             }
 
-            Image image = Image.FromStream(imageStream);
-
-            return image;
+            return Image.FromStream(imageStream);
         }
 
         /// <summary>
@@ -240,9 +236,7 @@ namespace ModTool
                 return null;
             }
 
-            Icon icon = new Icon(imageStream);
-
-            return icon;
+            return new Icon(imageStream);
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace ModTool.Forms
 	{
 		private delegate void ChangeProgressBar();
 		private System.Exception _result;
-		private string _destinationFolder;
+		private string _destinationLocation;
 		private BasePublicator _publicator;
 		private System.ComponentModel.IContainer components;
 		private Janus.Windows.EditControls.UIProgressBar _progressBar;
@@ -20,8 +20,8 @@ namespace ModTool.Forms
 
 		public string DestinationLocation
 		{
-			get { return _destinationFolder; }
-			set { _destinationFolder = value; }
+			get { return _destinationLocation; }
+			set { _destinationLocation = value; }
 		}
 
 		public BasePublicator Publicator
