@@ -41,7 +41,7 @@ namespace ModTool.Controls
 		{
 			base.LoadData(dataObject);
 			// Setting Checked here raises CheckedChanged, which writes the type back; any
-			// non-Merchant type thus becomes Other.
+			// non-Merchant type thus becomes Catalog.
 			_merchantCheckBox.Checked = (this.DataObject.Type == CatalogType.Merchant);
 		}
 
