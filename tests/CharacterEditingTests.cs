@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Common;
 using ContentModel;
@@ -260,16 +261,13 @@ namespace Tests
 			EditAndSave(transaction, location, control =>
 			{
 				Timer ok = new Timer { Interval = 200 };
-				EditForm seen = null;
 				ok.Tick += delegate
 				{
-					// The item dialog may first be seen while it still loads; it is filled in a tick later.
+					// The item dialog loads its lists behind wait dialogs, whose loops run this timer too:
+					// it is filled in only once its load has ended.
 					EditForm dialog = Application.OpenForms.OfType<EditForm>().FirstOrDefault(f => f.DataObject is Item);
-					if (dialog == null || dialog != seen)
-					{
-						seen = dialog;
+					if (dialog == null || !dialog.IsInitialized || (bool)typeof(BaseForm).GetField("_loading", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog))
 						return;
-					}
 					ok.Stop();
 					Find<NameControl>(dialog).Text = "Iron Key";
 					((Button)dialog.AcceptButton).PerformClick();
