@@ -78,6 +78,8 @@ namespace Tests
 			Assert.Equal("The Telmero of Mineta", BusinessLogic.University.Name);
 			// 12 months of 28 days and 24 festival days.
 			Assert.Equal(360, DataManager.GetList<DateAM>().Count);
+			// Each festival day sorts by an order of its own, never tied with a regular day's.
+			Assert.Equal(360, DataManager.GetList<DateAM>().Select(d => d.Order).Distinct().Count());
 			Assert.Equal(360, DataManager.GetList<CalendarWeather>().Count);
 			Assert.Equal(20, DataManager.GetList<NewspaperIssue>().Count);
 			Assert.False(SessionHolder.NeedUpdateDB(file));

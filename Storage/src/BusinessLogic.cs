@@ -455,73 +455,74 @@ namespace Storage
             order = CreateDatesAM(MonthAM.Hionosi, DaysAM._1, DaysAM._28, ref dayOfWeek, order, session);
 
             order = CreateDatesAM(MonthAM.Nivelos, DaysAM._1, DaysAM._14, ref dayOfWeek, order, session);
-            // The running order is the slot the next regular day would take. Subtracting 0.5 lets
-            // this extra day sort by its Order without shifting the 0.1 steps of the regular days.
-            CreateDateAM(MonthAM.Nivelos, DaysAM.Sententae, DayOfWeekAM.Holyday, order - 0.5M, session);
+            // The running order is the slot the next regular day would take. Subtracting 0.05 lets
+            // this extra day sort between the last regular day and the next one without shifting
+            // the 0.1 steps of the regular days.
+            CreateDateAM(MonthAM.Nivelos, DaysAM.Sententae, DayOfWeekAM.Holyday, order - 0.05M, session);
             order = CreateDatesAM(MonthAM.Nivelos, DaysAM._15, DaysAM._22, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Nivelos, DaysAM.FestivalOfIasos, DayOfWeekAM.Holyday, order - 0.5M, session);
+            CreateDateAM(MonthAM.Nivelos, DaysAM.FestivalOfIasos, DayOfWeekAM.Holyday, order - 0.05M, session);
             order = CreateDatesAM(MonthAM.Nivelos, DaysAM._23, DaysAM._28, ref dayOfWeek, order, session);
 
             order = CreateDatesAM(MonthAM.Aruit, DaysAM._1, DaysAM._4, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Aruit, DaysAM.FestivalOfDurandRoad, DayOfWeekAM.Holyday, order - 0.5M, session);
+            CreateDateAM(MonthAM.Aruit, DaysAM.FestivalOfDurandRoad, DayOfWeekAM.Holyday, order - 0.05M, session);
             order = CreateDatesAM(MonthAM.Aruit, DaysAM._5, DaysAM._28, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Aruit, DaysAM.FestivalOfBlooms, DayOfWeekAM.Holyday, order - 0.5M, session);
+            CreateDateAM(MonthAM.Aruit, DaysAM.FestivalOfBlooms, DayOfWeekAM.Holyday, order - 0.05M, session);
 
             order = CreateDatesAM(MonthAM.Veranix, DaysAM._1, DaysAM._10, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Veranix, DaysAM.FestivalOfTheExile, DayOfWeekAM.Holyday, order - 0.5M, session);
+            CreateDateAM(MonthAM.Veranix, DaysAM.FestivalOfTheExile, DayOfWeekAM.Holyday, order - 0.05M, session);
             order = CreateDatesAM(MonthAM.Veranix, DaysAM._11, DaysAM._21, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Veranix, DaysAM.FountainDays, DayOfWeekAM.Holyday, order - 0.5M, session);
+            CreateDateAM(MonthAM.Veranix, DaysAM.FountainDays, DayOfWeekAM.Holyday, order - 0.05M, session);
             order = CreateDatesAM(MonthAM.Veranix, DaysAM._22, DaysAM._28, ref dayOfWeek, order, session);
 
             order = CreateDatesAM(MonthAM.Anedius, DaysAM._1, DaysAM._12, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Anedius, DaysAM.Diakopi, DayOfWeekAM.Holyday, order - 0.5M, session);
+            CreateDateAM(MonthAM.Anedius, DaysAM.Diakopi, DayOfWeekAM.Holyday, order - 0.05M, session);
             order = CreateDatesAM(MonthAM.Anedius, DaysAM._13, DaysAM._26, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Anedius, DaysAM.Pellae, DayOfWeekAM.Holyday, order - 0.5M, session);
+            CreateDateAM(MonthAM.Anedius, DaysAM.Pellae, DayOfWeekAM.Holyday, order - 0.05M, session);
             order = CreateDatesAM(MonthAM.Anedius, DaysAM._27, DaysAM._28, ref dayOfWeek, order, session);
 
             order = CreateDatesAM(MonthAM.Kaliri, DaysAM._1, DaysAM._15, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Kaliri, DaysAM.Theneia, DayOfWeekAM.Holyday, order - 0.5M, session);
+            CreateDateAM(MonthAM.Kaliri, DaysAM.Theneia, DayOfWeekAM.Holyday, order - 0.05M, session);
             order = CreateDatesAM(MonthAM.Kaliri, DaysAM._16, DaysAM._23, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Kaliri, DaysAM.Contenda, DayOfWeekAM.Holyday, order - 0.5M, session);
+            CreateDateAM(MonthAM.Kaliri, DaysAM.Contenda, DayOfWeekAM.Holyday, order - 0.05M, session);
             order = CreateDatesAM(MonthAM.Kaliri, DaysAM._24, DaysAM._28, ref dayOfWeek, order, session);
 
             order = CreateDatesAM(MonthAM.Kapsus, DaysAM._1, DaysAM._7, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Kapsus, DaysAM.Limae, DayOfWeekAM.Holyday, order - 0.5M, session);
+            CreateDateAM(MonthAM.Kapsus, DaysAM.Limae, DayOfWeekAM.Holyday, order - 0.05M, session);
             order = CreateDatesAM(MonthAM.Kapsus, DaysAM._8, DaysAM._19, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Kapsus, DaysAM.TemperanceDay, DayOfWeekAM.Holyday, order - 0.5M, session);
+            CreateDateAM(MonthAM.Kapsus, DaysAM.TemperanceDay, DayOfWeekAM.Holyday, order - 0.05M, session);
             order = CreateDatesAM(MonthAM.Kapsus, DaysAM._20, DaysAM._28, ref dayOfWeek, order, session);
 
             order = CreateDatesAM(MonthAM.Theriventus, DaysAM._1, DaysAM._5, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Theriventus, DaysAM.FestivalOfLanterns, DayOfWeekAM.Holyday, order - 0.5M, session);
+            CreateDateAM(MonthAM.Theriventus, DaysAM.FestivalOfLanterns, DayOfWeekAM.Holyday, order - 0.05M, session);
             order = CreateDatesAM(MonthAM.Theriventus, DaysAM._6, DaysAM._11, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Theriventus, DaysAM.TimeOfClouds, DayOfWeekAM.Holyday, order - 0.5M, session);
+            CreateDateAM(MonthAM.Theriventus, DaysAM.TimeOfClouds, DayOfWeekAM.Holyday, order - 0.05M, session);
             order = CreateDatesAM(MonthAM.Theriventus, DaysAM._12, DaysAM._28, ref dayOfWeek, order, session);
 
-            CreateDateAM(MonthAM.Athonos, DaysAM.Juvenalia, DayOfWeekAM.Holyday, order - 0.5M, session);
+            CreateDateAM(MonthAM.Athonos, DaysAM.Juvenalia, DayOfWeekAM.Holyday, order - 0.05M, session);
 
             order = CreateDatesAM(MonthAM.Athonos, DaysAM._1, DaysAM._18, ref dayOfWeek, order, session);
 
-            CreateDateAM(MonthAM.Athonos, DaysAM.WorkshopDays, DayOfWeekAM.Holyday, order - 0.5M, session);
+            CreateDateAM(MonthAM.Athonos, DaysAM.WorkshopDays, DayOfWeekAM.Holyday, order - 0.05M, session);
 
             order = CreateDatesAM(MonthAM.Athonos, DaysAM._19, DaysAM._28, ref dayOfWeek, order, session);
 
             order = CreateDatesAM(MonthAM.Pramidi, DaysAM._1, DaysAM._28, ref dayOfWeek, order, session);
-            // Two extra days follow this month, so they use two offsets, -0.7 and -0.4, to keep
+            // Two extra days follow this month, so they use two offsets, -0.07 and -0.04, to keep
             // their Orders distinct and in sequence.
-            CreateDateAM(MonthAM.Pramidi, DaysAM.FestivalOfPixies, DayOfWeekAM.Holyday, order - 0.7M, session);
-            CreateDateAM(MonthAM.Pramidi, DaysAM.DanceOfFools, DayOfWeekAM.Holyday, order - 0.4M, session);
+            CreateDateAM(MonthAM.Pramidi, DaysAM.FestivalOfPixies, DayOfWeekAM.Holyday, order - 0.07M, session);
+            CreateDateAM(MonthAM.Pramidi, DaysAM.DanceOfFools, DayOfWeekAM.Holyday, order - 0.04M, session);
 
             order = CreateDatesAM(MonthAM.Gelamenus, DaysAM._1, DaysAM._8, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Gelamenus, DaysAM.Hunt, DayOfWeekAM.Holyday, order - 0.5M, session);
+            CreateDateAM(MonthAM.Gelamenus, DaysAM.Hunt, DayOfWeekAM.Holyday, order - 0.05M, session);
             order = CreateDatesAM(MonthAM.Gelamenus, DaysAM._9, DaysAM._27, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Gelamenus, DaysAM.LastFeast, DayOfWeekAM.Holyday, order - 0.5M, session);
+            CreateDateAM(MonthAM.Gelamenus, DaysAM.LastFeast, DayOfWeekAM.Holyday, order - 0.05M, session);
             // A one-day range is allowed because the loop is inclusive. First equal to last
             // creates exactly one date.
             order = CreateDatesAM(MonthAM.Gelamenus, DaysAM._28, DaysAM._28, ref dayOfWeek, order, session);
 
             order = CreateDatesAM(MonthAM.Cheimare, DaysAM._1, DaysAM._28, ref dayOfWeek, order, session);
-            CreateDateAM(MonthAM.Cheimare, DaysAM.Passing, DayOfWeekAM.Holyday, order - 0.7M, session);
-            CreateDateAM(MonthAM.Cheimare, DaysAM.WeddingFeast, DayOfWeekAM.Holyday, order - 0.4M, session);
+            CreateDateAM(MonthAM.Cheimare, DaysAM.Passing, DayOfWeekAM.Holyday, order - 0.07M, session);
+            CreateDateAM(MonthAM.Cheimare, DaysAM.WeddingFeast, DayOfWeekAM.Holyday, order - 0.04M, session);
         }
 
         /// <summary>
