@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Xml.Linq;
+using Janus.Windows.Common.Layouts;
 using Janus.Windows.Schedule;
 using Xunit;
 
@@ -58,6 +60,20 @@ namespace Tests
 		{
 			RecurrencePattern p = new RecurrencePattern { RecurrenceType = RecurrenceType.Yearly, MonthOfYear = 2, DayOfMonth = 29, Occurrences = 3 };
 			Assert.Equal("2024-02-29 2025-02-28 2026-02-28", Dates(p, new DateTime(2024, 1, 1), new DateTime(2020, 1, 1), new DateTime(2030, 1, 1)));
+		}
+
+		[Fact]
+		public void LayoutKeepsTheReferenceDateApartFromTheStartDate()
+		{
+			PropertyInfo referenceDate = typeof(RecurrencePattern).GetProperty("ReferenceDate", BindingFlags.Instance | BindingFlags.NonPublic);
+			RecurrencePattern p = new RecurrencePattern { PatternStartDate = new DateTime(2024, 1, 1) };
+			referenceDate.SetValue(p, new DateTime(2024, 3, 5));
+			string layout = (string)typeof(RecurrencePattern).GetMethod("GetLayoutString", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(p, null);
+
+			RecurrencePattern copy = new RecurrencePattern();
+			new PropertyValue("RecurrencePattern", XElement.Parse(layout)).DeserializeObject(copy);
+			Assert.Equal(new DateTime(2024, 1, 1), copy.PatternStartDate);
+			Assert.Equal(new DateTime(2024, 3, 5), referenceDate.GetValue(copy));
 		}
 
 		[Fact]

@@ -686,10 +686,7 @@ namespace Janus.Windows.Schedule
 			dailyRecurrenceMode = (DailyRecurrenceMode)JanusLayoutReader.GetPropertyValue(info, "DailyRecurrenceMode", typeof(DailyRecurrenceMode), DailyRecurrenceMode.UseInterval);
 			dayOfMonth = (int)JanusLayoutReader.GetPropertyValue(info, "DayOfMonth", typeof(int), 1);
 			dayOfWeek = (ScheduleDayOfWeek)JanusLayoutReader.GetPropertyValue(info, "DayOfWeek", typeof(ScheduleDayOfWeek), ScheduleDayOfWeek.Monday);
-			// The stored reference date is read from the same "PatternStartDate" key that
-			// Serialize writes it under. PatternStartDate is read again below, so both fields end
-			// up with that value.
-			referenceDate = (DateTime)JanusLayoutReader.GetPropertyValue(info, "PatternStartDate", typeof(DateTime), DateTime.MinValue);
+			referenceDate = (DateTime)JanusLayoutReader.GetPropertyValue(info, "ReferenceDate", typeof(DateTime), DateTime.MinValue);
 			duration = (TimeSpan)JanusLayoutReader.GetPropertyValue(info, "Duration", typeof(TimeSpan), TimeSpan.Zero);
 			recurrenceEndMode = (RecurrenceEndMode)JanusLayoutReader.GetPropertyValue(info, "RecurrenceEndMode", typeof(RecurrenceEndMode), RecurrenceEndMode.Occurrences);
 			endTime = (TimeSpan)JanusLayoutReader.GetPropertyValue(info, "EndTime", typeof(TimeSpan), TimeSpan.Zero);
@@ -727,10 +724,8 @@ namespace Janus.Windows.Schedule
 			if (this.dayOfWeek != ScheduleDayOfWeek.Monday)
 				info.AddValue("DayOfWeek", this.dayOfWeek);
 
-			// This key is written again further down for patternStartDate; any writer behaviour
-			// for a duplicate key decides which value is stored.
 			if (this.referenceDate != DateTime.MinValue)
-				info.AddValue("PatternStartDate", this.referenceDate);
+				info.AddValue("ReferenceDate", this.referenceDate);
 
 			if (this.duration != TimeSpan.Zero)
 				info.AddValue("Duration", this.duration);
