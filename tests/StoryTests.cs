@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -52,6 +54,13 @@ namespace Tests
 			return document.SelectSingleNode("//content/html").FirstChild.Value;
 		}
 
+		private static string Title(string content)
+		{
+			XmlDocument document = new XmlDocument();
+			document.LoadXml(content);
+			return document.SelectSingleNode("//content/title").InnerText;
+		}
+
 		[Fact]
 		public void StoryTextIsSavedAsContentWithItsLinksNamedAfterTheirActors()
 		{
@@ -61,6 +70,11 @@ namespace Tests
 			StoryActorLink link = AddActorLink(transaction, adventure);
 			adventure.ActorLinks.Add(link);
 			adventure.Text = "<P>Meet " + Anchor(link.Guid, "old") + Anchor(Guid.NewGuid(), "gone") + "</P>";
+			MemoryStream png = new MemoryStream();
+			new Bitmap(1, 1).Save(png, ImageFormat.Png);
+			Adventure pictured = new Adventure { Text = string.Format("<content>\r\n\t<title>{0}</title>\r\n\t<monogram>{0}</monogram>\r\n\t<html>\r\n\t\t<![CDATA[<P>Old</P>]]>\r\n\t</html>\r\n</content>", Convert.ToBase64String(png.ToArray())) };
+			Adventure plain = new Adventure { Text = "<P>New</P>" };
+			Adventure empty = new Adventure();
 
 			string first;
 			using (BaseForm form = new BaseForm { Transaction = transaction })
@@ -74,8 +88,17 @@ namespace Tests
 				// Read back: the saved content loads and saves again unchanged.
 				editor.LoadData(adventure);
 				editor.SaveData();
+				// A story loaded after one with images and text takes neither with it.
+				editor.LoadData(pictured);
+				editor.LoadData(plain);
+				editor.SaveData();
+				editor.LoadData(empty);
+				editor.SaveData();
 			}
 
+			Assert.Equal("", Title(plain.Text));
+			Assert.Equal("<P>New</P>", Html(plain.Text));
+			Assert.Equal("", Html(empty.Text));
 			Assert.Equal("<P>Meet " + Anchor(link.Guid, "[Character]Player") + "</P>", Html(first));
 			Assert.Equal(first, adventure.Text);
 			Assert.Equal(new[] { link }, adventure.ActorLinks);

@@ -6,6 +6,9 @@ namespace ModTool.Controls
 
         protected override void Dispose(bool disposing)
         {
+            // The static Idle event would otherwise keep calling the disposed editor.
+            if (disposing)
+                System.Windows.Forms.Application.Idle -= Application_Idle;
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -186,6 +186,11 @@ namespace ModTool.Controls
 		{
 			try
 			{
+				// Whatever was loaded before is cleared first: plain HTML has no images, and an
+				// empty content no HTML either.
+				_titleImageControl.ImageContent = null;
+				_monogramImageControl.ImageContent = null;
+				_html = string.Empty;
 				if (!string.IsNullOrEmpty(content))
 				{
 					if (IsXmlContent(content))
