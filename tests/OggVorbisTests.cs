@@ -1,7 +1,11 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
+using ContentModel;
+using ModTool.Controls;
 using OggVorbis;
 using Xunit;
 
@@ -99,6 +103,24 @@ namespace Tests
 			// The sound stopped before its end.
 			Assert.InRange (seconds, 0.01, 0.9);
 			return fade;
+		}
+
+		[Fact]
+		public void SoundDialogClosedWhilePlayingStopsTheSound ()
+		{
+			using (Form form = new Form ()) {
+				SoundControl control = new SoundControl ();
+				form.Controls.Add (control);
+				form.Show ();
+				control.LoadData (new Sound { Content = _ogg });
+				((Button)typeof (SoundControl).GetField ("_playButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue (control)).PerformClick ();
+				Thread.Sleep (300);
+			}
+			Thread.Sleep (1000);
+
+			double seconds, frequency, fade;
+			Measure (out seconds, out frequency, out fade);
+			Assert.InRange (seconds, 0.01, 0.9);
 		}
 
 		[Fact]

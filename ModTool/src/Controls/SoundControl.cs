@@ -132,9 +132,9 @@ namespace ModTool.Controls
 		{
 			if( disposing )
 			{
+                StopCurrentContext();
                 if (components != null)
                 {
-                    StopCurrentContext();
                     components.Dispose();
                 }
 			}
