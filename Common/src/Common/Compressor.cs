@@ -91,7 +91,8 @@ namespace Common
             try
             {
                 zipStream = new GZipStream(inStream, CompressionMode.Decompress, true);
-                // Reads in chunks ten times the compressed size; an empty input gives a chunk
+                // Reads in chunks ten times the compressed size until a read gives nothing, as a
+                // read may return less than asked before the end; an empty input gives a chunk
                 // length of zero, and the loop then stops at once.
                 int len = compressedByteArray.Length * 10;
                 byte[] buffer;
@@ -113,12 +114,6 @@ namespace Common
                     for (int i = offset; i < offset + countReadedBytes; i++)
                     {
                         list.Add(buffer[i]);
-                    }
-
-                    // A short read is taken as the end of the data.
-                    if(countReadedBytes < len)
-                    {
-                        break;
                     }
 
                     offset += countReadedBytes;
