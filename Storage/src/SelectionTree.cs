@@ -150,15 +150,15 @@ namespace Storage
 		}
 
 		/// <summary>
-		/// Link expansion is deferred until this call and runs at most once per tree; a second call
-		/// does nothing.
+		/// Link expansion is deferred until this call and runs at most once per tree; a second call,
+		/// also one made by a linked tree while this one is still being built, does nothing.
 		/// </summary>
 		public void BuildLinks()
 		{
 			if (!_linksBuilt)
 			{
-				BuildLinksRecursive(_rootNode.ChildNodes);
 				_linksBuilt = true;
+				BuildLinksRecursive(_rootNode.ChildNodes);
 			}
 		}
 		/// <summary>
@@ -198,7 +198,7 @@ namespace Storage
 			{
 				linkNode.LinkedTreeEntityType = thatNode.SelectionTree.EntityName;
 				// The target tree expands its own links first, so the clone below carries fully
-				// built children.
+				// built children; a tree still being built is cloned as far as it has got.
 				thatNode.SelectionTree.BuildLinks();
 
 				//clone node so original node is not altered
