@@ -641,9 +641,8 @@ namespace Storage
                         {
                             if (reader[0] is long)
                             {
-                                // GetString throws on a NULL PATH_, and that would abort the whole
-                                // 0.34.0 step before the commit.
-                                selectionPaths[(long)reader[0]] = reader.GetString(1);
+                                // A NULL PATH_ is kept as null, which ConvertPath leaves alone.
+                                selectionPaths[(long)reader[0]] = reader[1] as string;
                             }
                         }
                     }
@@ -684,7 +683,7 @@ namespace Storage
                         {
                             if (reader[0] is long)
                             {
-                                selectionPaths[(long)reader[0]] = reader.GetString(1);
+                                selectionPaths[(long)reader[0]] = reader[1] as string;
                             }
                         }
                     }
@@ -903,6 +902,9 @@ FROM ACTION_ENTITY_BASE_EFFECT c
 				catch
 				{
 					transaction.Rollback();
+					// Rethrown, so the drop script that follows never removes the types that
+					// could not be carried over.
+					throw;
 				}
 			}
 		}
@@ -1203,6 +1205,9 @@ FROM ACTION_ENTITY_BASE_EFFECT c
                     string[] itemGuidAndId = itemGuid.Split(';');
                     try
                     {
+                        // A segment that already ends in a GUID is kept; an id fails to parse as
+                        // one and is looked up below.
+                        new Guid(itemGuidAndId[1]);
                         resGuids.Append(itemGuid);
                     }
                     catch
